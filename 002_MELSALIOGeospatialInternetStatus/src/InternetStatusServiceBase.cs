@@ -1,0 +1,189 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Threading.Tasks;
+using Common.Logging;
+using Microsoft.WindowsAPICodePack.Net;
+using MELSALIO.Geospatial.InternetStatus.Contracts;
+
+namespace MELSALIO.Geospatial.InternetStatus {
+	/// <summary>
+	/// Base for connectivity tracking. Status is a flag set: LocalNetwork and Internet come from
+	/// the connected networks, and Simulated mirrors the offline override.
+	/// </summary>
+	public abstract class InternetStatusServiceBase : IInternetStatusService, INotifyPropertyChanged {
+
+		public event EventHandler<InternetStatusEventArgs> ConnectivityChanged;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		private const int PollingAttempts = 8;
+		private const double PollingDelayInSeconds = 3;
+
+		private readonly ILog _log;
+		private ConnectivityStatus _connectivityStatus;
+		private bool _isOfflineOverrideSet;
+
+		protected InternetStatusServiceBase(ILog log) {
+			_log = log;
+		}
+
+		public ConnectivityStatus ConnectivityStatus {
+			get => _connectivityStatus;
+			private set {
+				// Events fire only on a real change, ConnectivityChanged before PropertyChanged.
+				if (value == _connectivityStatus) {
+					return;
+				}
+
+				_connectivityStatus = value;
+				OnConnectivityChanged(new InternetStatusEventArgs(value));
+				OnPropertyChanged();
+			}
+		}
+
+		public void Startup() {
+			NetworkChange.NetworkAvailabilityChanged += OnNetworkAvailabilityChanged;
+			NetworkChange.NetworkAddressChanged += OnNetworkAddressChanged;
+			CheckForConnection();
+		}
+
+		public void Shutdown() {
+			NetworkChange.NetworkAvailabilityChanged -= OnNetworkAvailabilityChanged;
+			NetworkChange.NetworkAddressChanged -= OnNetworkAddressChanged;
+		}
+
+		public bool IsOfflineOverrideSet {
+			get => _isOfflineOverrideSet;
+			set {
+				if (value == _isOfflineOverrideSet) {
+					return;
+				}
+
+				_isOfflineOverrideSet = value;
+				OnPropertyChanged();
+				// The re-check runs on the thread pool, so the setter returns before the network
+				// query. The Simulated flag changes only when that check completes.
+				Task.Run(() => {
+					CheckForConnection();
+				});
+			}
+		}
+
+		private void OnNetworkAddressChanged(object sender, EventArgs e) {
+			PollForConnection(PollingAttempts);
+		}
+
+		private void OnNetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e) {
+			if (e.IsAvailable) {
+				// This replaces the whole status, dropping any Internet flag until polling finds
+				// internet again.
+				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.LocalNetwork);
+				PollForInternetConnection(PollingAttempts);
+			}
+			else {
+				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.NoConnection);
+			}
+		}
+
+		/// <summary>
+		/// The first call does not check. Each timer tick does, so 8 attempts give 8 checks over
+		/// about 24 seconds.
+		/// </summary>
+		private void PollForConnection(int attempts, bool shouldCheck = false) {
+			if (shouldCheck) {
+				CheckForConnection();
+			}
+
+			if (attempts > 0) {
+				var timerCallback = new TimerCallback(o => PollForConnection(attempts - 1, true));
+				// ReSharper disable once UnusedVariable
+				var timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+			}
+		}
+
+		private void PollForInternetConnection(int attempts) {
+			// Polling stops once LocalNetwork is gone, Internet is found, or attempts run out.
+			if (ConnectivityStatus.HasFlag(ConnectivityStatus.LocalNetwork)) {
+				CheckForInternetConnection();
+
+				if (!ConnectivityStatus.HasFlag(ConnectivityStatus.Internet) && attempts > 0) {
+					var timerCallback = new TimerCallback(o => PollForInternetConnection(attempts - 1));
+					// ReSharper disable once UnusedVariable
+					var timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+				}
+			}
+		}
+
+		private void CheckForInternetConnection() {
+			var snapshot = GetConnectedNetworks();
+			if (snapshot == null) {
+				return;
+			}
+
+			var connectedToInternet = snapshot.Any(network => network.IsConnectedToInternet);
+			if (connectedToInternet) {
+				// This only adds Internet and never clears it. Full recomputation happens in
+				// CheckForConnection.
+				ConnectivityStatus |= ConnectivityStatus.Internet;
+			}
+		}
+
+		private void CheckForConnection() {
+			var snapshot = ConnectivityStatus.NoConnection;
+			var networks = GetConnectedNetworks();
+			// Null means the query failed, and the current status is kept.
+			if (networks == null) {
+				return;
+			}
+
+			foreach (var network in networks) {
+				if (network.IsConnected) {
+					snapshot |= ConnectivityStatus.LocalNetwork;
+				}
+
+				if (network.IsConnectedToInternet) {
+					snapshot |= ConnectivityStatus.Internet;
+				}
+			}
+
+			snapshot = AddOverrideFlag(snapshot);
+			ConnectivityStatus = snapshot;
+		}
+
+		private NetworkCollection GetConnectedNetworks() {
+			try {
+				var connectedNetworks = NetworkListManager.GetNetworks(NetworkConnectivityLevels.Connected);
+				return connectedNetworks;
+			}
+			catch (Exception exception) {
+				_log?.ErrorFormat("Could not get the connected networks", exception);
+				return null;
+			}
+		}
+
+		private ConnectivityStatus AddOverrideFlag(ConnectivityStatus snapshot) {
+			if (_isOfflineOverrideSet) {
+				snapshot |= ConnectivityStatus.Simulated;
+			}
+			else {
+				snapshot &= ~ConnectivityStatus.Simulated;
+			}
+
+			return snapshot;
+		}
+
+		private void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) {
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
+		private void OnConnectivityChanged(InternetStatusEventArgs e) {
+			_log?.Info(e.ConnectivityStatus);
+			ConnectivityChanged?.Invoke(this, e);
+		}
+
+	}
+
+}

@@ -1,0 +1,40 @@
+using System;
+
+#pragma warning disable 1591
+
+namespace MELSALIO.Orbit.ArcGisTools.Annotations
+{
+    [Flags]
+    public enum ImplicitUseKindFlags
+    {
+        /// <summary>
+        /// Default combines three flags, value 1|2|4 = 7.
+        /// </summary>
+        Default = Access | Assign | InstantiatedWithFixedConstructorSignature,
+        
+        Access = 1,
+        
+        Assign = 1 << 1,
+        
+        InstantiatedWithFixedConstructorSignature = 1 << 2,
+        
+        /// <summary>
+        /// Not in Default; must be requested explicitly.
+        /// </summary>
+        InstantiatedNoFixedConstructorSignature = 1 << 3,
+    }
+
+    [Flags]
+    public enum ImplicitUseTargetFlags
+    {
+        Default = Itself,
+        Itself = 1,
+        Members = 1 << 1,
+        /// <summary>
+        /// WithMembers = 1|2 = 3, covering the type and its members.
+        /// </summary>
+        WithMembers = Itself | Members
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,20 @@
+namespace MELSALIO.Orbit.Services
+{
+    /// <summary>
+    /// Preset date windows for queries; Custom means the caller gives the bounds.
+    /// </summary>
+    public enum QueryDateRange
+    {
+        ThisWeek,
+        LastWeek,
+        NextWeek,
+        ThisMonth,
+        LastMonth,
+        NextMonth,
+        ThisYear,
+        LastYear,
+        NextYear,
+        CompleteHistory,
+        Custom
+    }
+}

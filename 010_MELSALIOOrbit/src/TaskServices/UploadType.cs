@@ -1,0 +1,10 @@
+namespace MELSALIO.Orbit.TaskServices
+{
+    /// <summary>
+    /// Kinds of file upload.
+    /// </summary>
+    public enum UploadType
+    {
+        TilePackage
+    }
+}

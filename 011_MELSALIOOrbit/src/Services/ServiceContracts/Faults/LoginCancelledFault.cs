@@ -1,0 +1,12 @@
+namespace MELSALIO.Orbit.Services.ServiceContracts.Faults
+{
+	/// <summary>
+	/// Carries no data; the type alone signals a cancelled login.
+	/// </summary>
+	public class LoginCancelledFault
+	{
+		public LoginCancelledFault()
+		{
+		}
+	}
+}

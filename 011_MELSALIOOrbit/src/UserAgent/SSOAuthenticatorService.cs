@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ServiceModel;
+using System.Windows.Threading;
+using Caliburn.Micro;
+using Common.Logging;
+using MELSALIO.Geospatial.Desktop.Auth;
+using MELSALIO.Geospatial.Desktop.Auth.ViewModels;
+using MELSALIO.Geospatial.Services.Common.SDK.Exceptions;
+using MELSALIO.Orbit.Services;
+using MELSALIO.Orbit.Services.ServiceContracts.Faults;
+using Auth0.Windows;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using MELSALIO.Orbit.UserAgent.Views;
+using MELSALIO.Orbit.UserAgent.ViewModels;
+using System.Windows.Interop;
+using System.Reflection;
+using MELSALIO.Orbit.ServiceContracts;
+
+namespace MELSALIO.Orbit.UserAgent
+{
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
+    internal class SSOAuthenticatorService : ISSOAuthenticatorContract
+    {
+        private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private Dispatcher _dispatcher;
+
+        private readonly List<ISSOAuthenticatorCallback>
+            _loginStateChangeCallbackList;
+
+        private readonly ObservableCollection<ISSOAuthenticatorCallback> _registeredCallbacks;
+        private readonly List<ISSOAuthenticatorCallback> _registeredCallbacksToRemove;
+        private LoginForm _loginForm;
+        private LoginFormViewModel _loginFormViewModel;
+        private IAuthManager _authManager;
+        private bool _programmaticClose;
+        internal event EventHandler NoMoreSubscribers;
+        public SSOAuthenticatorService(IAuthManager authManager, Dispatcher dispatcher)
+        {
+            Log.Debug("Constructing SSOAuthenticatorService");
+            _dispatcher = dispatcher;
+            _loginStateChangeCallbackList = new List<ISSOAuthenticatorCallback>();
+            _registeredCallbacksToRemove = new List<ISSOAuthenticatorCallback>();
+            _registeredCallbacks = new ObservableCollection<ISSOAuthenticatorCallback>();
+            _registeredCallbacks.CollectionChanged += _registeredCallback_CollectionChanged;
+            _authManager = authManager;
+            _authManager.LoggedIn += _authManager_LoggedIn;
+            _authManager.LoggedOut += _authManager_LoggedOut;
+            _authManager.TokenRefreshed += _authManager_TokenRefreshed;
+            PingRegisteredCallbacks();
+            Log.Debug("Finished Constructing SSOAuthenticatorService");
+        }
+
+        private void _registeredCallback_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            if (_registeredCallbacks.Count == 0 && NoMoreSubscribers!=null)
+            {
+                NoMoreSubscribers.Invoke(null, null);
+            }
+        }
+
+        private void _authManager_TokenRefreshed(object sender, UserEventArgs e)
+        {
+            _backingAuthenticator_LoginStatusChanged(LoginStates.TokenRefreshed);
+        }
+
+        private void _authManager_LoggedOut(object sender, EventArgs e)
+        {
+            _backingAuthenticator_LoginStatusChanged(LoginStates.LoggedOut);
+        }
+
+        private void _authManager_LoggedIn(object sender, UserEventArgs e)
+        {
+            _backingAuthenticator_LoginStatusChanged(LoginStates.LoggedIn);
+            _programmaticClose = true;
+            _dispatcher.Invoke(() =>
+            {
+               _loginForm?.Close();
+            });
+            _loginForm = null;
+        }
+
+        private void _backingAuthenticator_LoginStatusChanged(LoginStates currentLoginState)
+        {
+            var collection = new List<ISSOAuthenticatorCallback>();
+            foreach (var callback in _loginStateChangeCallbackList)
+            {
+                try
+                {
+                    callback.LoginStatusChanged(currentLoginState);
+                }
+                catch (CommunicationException)
+                {
+                    collection.Add(callback);
+                }
+            }
+
+            foreach (var callback in collection)
+            {
+                _loginStateChangeCallbackList.Remove(callback);
+            }
+        }
+
+        public LoginStates RegisterForLoginStateChange()
+        {
+            var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
+            if ((callback != null) && (!_loginStateChangeCallbackList.Contains(callback)))
+            {
+                _loginStateChangeCallbackList.Add(callback);
+            }
+            AddRegisteredCallback();
+            if (_authManager.User != null)
+            {
+                return LoginStates.LoggedIn;
+            }
+            return LoginStates.LoggedOut;
+        }
+
+        public Task LoginAsync(IntPtr windowHandle)
+        {
+            Log.Debug("Login Requested");
+            AddRegisteredCallback();
+            try
+            {
+                if (_authManager.User == null)
+                {
+                    _dispatcher.Invoke(() => { 
+                        _programmaticClose = false;
+                        _loginFormViewModel = (LoginFormViewModel)IoC.GetInstance(typeof(LoginFormViewModel), null);
+                        _loginForm = new LoginForm();
+                        ViewModelBinder.Bind(_loginFormViewModel, _loginForm, null);
+
+                        var _loginFormWindowHelper = new WindowInteropHelper(_loginForm);
+                        _loginFormWindowHelper.Owner = windowHandle;
+
+                        ((AuthManager)_authManager).Window = windowHandle != IntPtr.Zero ? new WindowWrapper(_loginFormWindowHelper.Handle) : null;
+                        _loginForm.ShowDialog();
+
+                        if (!_programmaticClose)
+                        {
+                            throw new LoginCancelledException();
+                        }
+                    });   
+                }
+            }
+            catch (LoginCancelledException)
+            {
+                Log.Debug("Login Canceled");
+                throw new FaultException<LoginCancelledFault>(new LoginCancelledFault());
+            }
+            catch (Exception e)
+            {
+                Log.Fatal(e);
+            }
+            return Task.FromResult(0);
+        }
+
+        public async Task LogoutAsync()
+        {     
+            AddRegisteredCallback();
+            await _dispatcher.Invoke(async () => { await _authManager.LogoutAsync(); });
+        }
+
+        public string GetToken(string appName)
+        {
+            string result = null;
+            if (_authManager.User?.TokenCache.TryGetValue(appName, out result) ?? false)
+            {
+                return result;
+            }
+
+            return null;
+        }
+
+        public void Register()
+        {
+            AddRegisteredCallback();
+        }
+
+        public void DeRegister()
+        {
+            var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
+            _registeredCallbacksToRemove.Add(callback);
+        }
+
+        private void AddRegisteredCallback()
+        {
+            var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
+            if (callback != null && !_registeredCallbacks.Contains(callback))
+            {
+                _registeredCallbacks.Add(callback);
+            }
+        }
+
+        private void PingRegisteredCallbacks()
+        {
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(state =>
+            {
+                timer.Dispose();
+
+                // Remove any callbacks that have been scheduled to be removed
+                while (_registeredCallbacksToRemove.Count > 0)
+                {
+                    _registeredCallbacks.Remove(_registeredCallbacksToRemove[0]);
+                    _registeredCallbacksToRemove.RemoveAt(0);
+                }
+                var collection = new List<ISSOAuthenticatorCallback>();
+                foreach (var callback in _registeredCallbacks)
+                {
+                    try
+                    {
+                        callback.Ping();
+                    }
+                    catch (CommunicationException)
+                    {
+                        collection.Add(callback);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        collection.Add(callback);
+                    }
+                    catch (TimeoutException)
+                    {
+                        collection.Add(callback);
+                    }
+                }
+
+                foreach (var callback in collection)
+                {
+                    _registeredCallbacks.Remove(callback);
+                }
+                PingRegisteredCallbacks();
+            }, null, 1000, -1);
+        }
+    }
+}
