@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using NDesk.Options;
+using Mono.Options;
 
 namespace ProbingPath
 {
@@ -15,7 +15,7 @@ namespace ProbingPath
         /// Two-digit counter appended to the file extension, e.g. 3 gives ".bak03".
         /// </summary>
         public const string BackupSuffixFormat = ".bak{0:d2}";
-        private readonly NDesk.Options.OptionSet _options;
+        private readonly Mono.Options.OptionSet _options;
 
         public ProbingPathOptions()
         {
@@ -26,7 +26,7 @@ namespace ProbingPath
 			{
 				{ "h|?|help", "Usage information", v => Help = v != null },
 				{ "pause", "Wait for user input on exit", v => Pause = v != null },
-				{ "b|backup", "Backup original file", v => Backup= Boolean.Parse(v) },
+				{ "b|backup=", "Backup original file", v => Backup= Boolean.Parse(v) },
 				{ "a|add=", "Add Probing Path", v => ProbingPath = v }
 			};
         }
