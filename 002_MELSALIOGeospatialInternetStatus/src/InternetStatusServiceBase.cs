@@ -10,8 +10,8 @@ using MELSALIO.Geospatial.InternetStatus.Contracts;
 
 namespace MELSALIO.Geospatial.InternetStatus {
 	/// <summary>
-	/// Base for connectivity tracking. Status is a flag set: LocalNetwork and Internet come from
-	/// the connected networks, and Simulated mirrors the offline override.
+	/// Base for connectivity tracking. Status is a flag set: Connected and ConnectedToInternet come
+	/// from the connected networks, and UserOverrideOffline mirrors the offline override.
 	/// </summary>
 	public abstract class InternetStatusServiceBase : IInternetStatusService, INotifyPropertyChanged {
 
@@ -65,7 +65,7 @@ namespace MELSALIO.Geospatial.InternetStatus {
 				_isOfflineOverrideSet = value;
 				OnPropertyChanged();
 				// The re-check runs on the thread pool, so the setter returns before the network
-				// query. The Simulated flag changes only when that check completes.
+				// query. The UserOverrideOffline flag changes only when that check completes.
 				Task.Run(() => {
 					CheckForConnection();
 				});
@@ -80,11 +80,11 @@ namespace MELSALIO.Geospatial.InternetStatus {
 			if (e.IsAvailable) {
 				// This replaces the whole status, dropping any Internet flag until polling finds
 				// internet again.
-				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.LocalNetwork);
+				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.Connected);
 				PollForInternetConnection(PollingAttempts);
 			}
 			else {
-				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.NoConnection);
+				ConnectivityStatus = AddOverrideFlag(ConnectivityStatus.None);
 			}
 		}
 
@@ -105,11 +105,11 @@ namespace MELSALIO.Geospatial.InternetStatus {
 		}
 
 		private void PollForInternetConnection(int attempts) {
-			// Polling stops once LocalNetwork is gone, Internet is found, or attempts run out.
-			if (ConnectivityStatus.HasFlag(ConnectivityStatus.LocalNetwork)) {
+			// Polling stops once Connected is gone, Internet is found, or attempts run out.
+			if (ConnectivityStatus.HasFlag(ConnectivityStatus.Connected)) {
 				CheckForInternetConnection();
 
-				if (!ConnectivityStatus.HasFlag(ConnectivityStatus.Internet) && attempts > 0) {
+				if (!ConnectivityStatus.HasFlag(ConnectivityStatus.ConnectedToInternet) && attempts > 0) {
 					var timerCallback = new TimerCallback(o => PollForInternetConnection(attempts - 1));
 					// ReSharper disable once UnusedVariable
 					var timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
@@ -127,12 +127,12 @@ namespace MELSALIO.Geospatial.InternetStatus {
 			if (connectedToInternet) {
 				// This only adds Internet and never clears it. Full recomputation happens in
 				// CheckForConnection.
-				ConnectivityStatus |= ConnectivityStatus.Internet;
+				ConnectivityStatus |= ConnectivityStatus.ConnectedToInternet;
 			}
 		}
 
 		private void CheckForConnection() {
-			var snapshot = ConnectivityStatus.NoConnection;
+			var snapshot = ConnectivityStatus.None;
 			var networks = GetConnectedNetworks();
 			// Null means the query failed, and the current status is kept.
 			if (networks == null) {
@@ -141,11 +141,11 @@ namespace MELSALIO.Geospatial.InternetStatus {
 
 			foreach (var network in networks) {
 				if (network.IsConnected) {
-					snapshot |= ConnectivityStatus.LocalNetwork;
+					snapshot |= ConnectivityStatus.Connected;
 				}
 
 				if (network.IsConnectedToInternet) {
-					snapshot |= ConnectivityStatus.Internet;
+					snapshot |= ConnectivityStatus.ConnectedToInternet;
 				}
 			}
 
@@ -159,17 +159,17 @@ namespace MELSALIO.Geospatial.InternetStatus {
 				return connectedNetworks;
 			}
 			catch (Exception exception) {
-				_log?.ErrorFormat("Could not get the connected networks", exception);
+				_log?.Error("Could not get the connected networks", exception);
 				return null;
 			}
 		}
 
 		private ConnectivityStatus AddOverrideFlag(ConnectivityStatus snapshot) {
 			if (_isOfflineOverrideSet) {
-				snapshot |= ConnectivityStatus.Simulated;
+				snapshot |= ConnectivityStatus.UserOverrideOffline;
 			}
 			else {
-				snapshot &= ~ConnectivityStatus.Simulated;
+				snapshot &= ~ConnectivityStatus.UserOverrideOffline;
 			}
 
 			return snapshot;
