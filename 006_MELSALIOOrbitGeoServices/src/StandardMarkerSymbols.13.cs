@@ -9,7 +9,7 @@ namespace MELSALIO.Orbit.GeoServices
     /// You can use the symbols in this collection to start visualizing your data right away.
     /// This collection is arranged into the following sections, which each contains the named markers listed below. 
     /// </summary>
-    public static class StandardMarkerSymbols
+    public static partial class StandardMarkerSymbols
     {
         /// <summary>
         /// Each section is a nested static class whose members are factory methods rather than
@@ -18,7 +18,7 @@ namespace MELSALIO.Orbit.GeoServices
         /// To add a marker to this section, add a method named after the image file at the end of
         /// its Url, and keep the image tag in its summary pointing at that same address.
         /// </summary>
-        public static class Shapes
+        public static partial class Shapes
         {
             /// <summary>
             /// <image url="http://static.arcgis.com/images/Symbols/Shapes/RedStarLargeB.png" />

@@ -6,14 +6,14 @@ namespace MELSALIO.Orbit.GeoServices
     /// Static catalogue of ready-made marker symbols, grouped in nested classes by kind. Nothing
     /// here keeps state, so every member can be called from any thread.
     /// </summary>
-    public static class StandardMarkerSymbols
+    public static partial class StandardMarkerSymbols
     {
         /// <summary>
         /// Blue numbered pins from 20 to 25, one factory method per number. The method name, the
         /// number in the Url file name and the digit drawn in the image must all match. A new entry
         /// should copy every field of its neighbours and change only ImageData and Url.
         /// </summary>
-        public static class Numbers
+        public static partial class Numbers
         {
             /// <summary>
             /// Pin for the number 20. All six methods share the same size, angle and offsets, so

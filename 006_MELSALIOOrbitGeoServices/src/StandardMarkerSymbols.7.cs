@@ -6,14 +6,14 @@ namespace MELSALIO.Orbit.GeoServices
     /// Static holder for ready-made marker symbols. Each factory builds a new symbol on every call,
     /// so there is no shared instance to guard.
     /// </summary>
-    public static class StandardMarkerSymbols
+    public static partial class StandardMarkerSymbols
     {
         /// <summary>
         /// Green numbered markers 14 through 20. Every method sets the same fields and differs only
         /// in ImageData and Url, so the number in the method name, the Url and the embedded image
         /// must be kept in step when one is edited or added.
         /// </summary>
-        public static class Numbers
+        public static partial class Numbers
         {
             /// <summary>
             /// Returns a new symbol on each call, so a caller may change Angle, size or offsets on
