@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 
 namespace MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols
 {
@@ -8,13 +9,26 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols
     /// </summary>
     public class PictureMarkerSymbol : AbstractResourceObject, IEquatable<PictureMarkerSymbol>
     {
+        public PictureMarkerSymbol()
+        {
+            Type = SymbolType.PictureMarkerSymbol;
+        }
+
+        [JsonProperty("imageData")]
         public string ImageData { set; get; }
+        [JsonProperty("height")]
         public double Height { set; get; }
+        [JsonProperty("xoffset")]
         public double XOffset { set; get; }
+        [JsonProperty("yoffset")]
         public double YOffset { set; get; }
+        [JsonProperty("width")]
         public double Width { set; get; }
+        [JsonProperty("contentType")]
         public string ContentType { set; get; }
+        [JsonProperty("angle")]
         public double Angle { set; get; }
+        [JsonProperty("url")]
         public string Url{ set; get; }
 
         /// <summary>

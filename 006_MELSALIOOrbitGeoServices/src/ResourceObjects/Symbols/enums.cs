@@ -105,6 +105,45 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols
         Triangle = 5
     }
     /// <summary>
+    /// The default zero is Italic, so give the style explicitly when building a font.
+    /// </summary>
+    public enum SymbolFontStyle
+    {
+        [EnumMember(Value = "italic")]
+        Italic = 0,
+
+        [EnumMember(Value = "normal")]
+        Normal = 1,
+
+        [EnumMember(Value = "oblique")]
+        Oblique = 2
+    }
+    public enum SymbolFontWeight
+    {
+        [EnumMember(Value = "bold")]
+        Bold = 0,
+
+        [EnumMember(Value = "bolder")]
+        Bolder = 1,
+
+        [EnumMember(Value = "lighter")]
+        Lighter = 2,
+
+        [EnumMember(Value = "normal")]
+        Normal = 3
+    }
+    public enum SymbolFontDecoration
+    {
+        [EnumMember(Value = "line-through")]
+        LineThrough = 0,
+
+        [EnumMember(Value = "underline")]
+        Underline = 1,
+
+        [EnumMember(Value = "none")]
+        None = 2
+    }
+    /// <summary>
     /// These short codes are the type tag that decides which symbol shape the service expects; a
     /// wrong tag makes the other fields misread.
     /// </summary>
