@@ -10,12 +10,12 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects
     /// <summary>
     /// No EnumMember values here, so text conversion uses the member names.
     /// </summary>
-    Create,
-    Delete,
-    Query,
-    Update,
-    Sync,
-    Uploads,
-    Editing
+    Create = 1,
+    Delete = 2,
+    Query = 4,
+    Update = 8,
+    Sync = 16,
+    Uploads = 32,
+    Editing = 64
   }
 }

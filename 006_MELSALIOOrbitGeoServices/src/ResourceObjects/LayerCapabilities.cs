@@ -9,11 +9,11 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects
     /// Order differs from FeatureServiceCapabilities, so a numeric cast between the two mismatches
     /// members.
     /// </summary>
-    Query,
-    Create,
-    Delete,
-    Update,
-    Editing,
-    Sync
+    Query = 1,
+    Create = 2,
+    Delete = 4,
+    Update = 8,
+    Editing = 16,
+    Sync = 32
   }
 }
