@@ -59,6 +59,12 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols
 
         public override object ReadJson(Newtonsoft.Json.JsonReader reader, Type objectType, object existingValue, Newtonsoft.Json.JsonSerializer serializer)
         {
+            // A null colour, as written for an unset one, reads back as null.
+            if (reader.TokenType == Newtonsoft.Json.JsonToken.Null)
+            {
+                return null;
+            }
+
             // A missing red, green or blue reads as 0 and a missing alpha as 255. For example,
             // [255, 0, 0] reads as opaque red, and [] reads as opaque black.
             var array = Newtonsoft.Json.Linq.JArray.Load(reader);
