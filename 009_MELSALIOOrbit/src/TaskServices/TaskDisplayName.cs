@@ -50,7 +50,7 @@ namespace MELSALIO.Orbit.TaskServices
 
         private static void ReplaceBooleans(Dictionary<string, string> properties, TaskTypeResource taskTypeResource, Dictionary<string, string> data)
         {
-            foreach (var boolDefinition in taskTypeResource.Properties.Where(p => p.Type == PropertyType.Bool))
+            foreach (var boolDefinition in taskTypeResource.Properties.Where(p => p.Type == PropertyType.Boolean))
             {
                 if (data.ContainsKey(boolDefinition.Name) && !string.IsNullOrEmpty(data[boolDefinition.Name]))
                 {

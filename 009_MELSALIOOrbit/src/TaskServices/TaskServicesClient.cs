@@ -11,6 +11,7 @@ using MELSALIO.Orbit.Services.Operations;
 using MELSALIO.Orbit.TaskServices.Operations;
 using MELSALIO.Orbit.TaskServices.MediaTypeFormatters;
 using InspectorOperations = MELSALIO.Orbit.TaskServices.Operations.InspectorOperations;
+using Config = MELSALIO.Orbit.Services.Configuration.Config;
 
 namespace MELSALIO.Orbit.TaskServices
 {

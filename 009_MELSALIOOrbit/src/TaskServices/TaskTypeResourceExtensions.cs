@@ -21,22 +21,23 @@ namespace MELSALIO.Orbit.TaskServices
 
             switch (property.Type)
             {
-                case PropertyType.Text:
+                case PropertyType.String:
                     return typeof (string);
 
-                case PropertyType.Bool:
+                case PropertyType.Boolean:
                     return typeof (bool?);
 
                 case PropertyType.DateTime:
                     return typeof (DateTime?);
 
-                case PropertyType.Number:
+                case PropertyType.Double:
                     return typeof (double?);
 
-                case PropertyType.Int:
+                case PropertyType.Integer:
                     return typeof (int?);
 
-                case PropertyType.AbsoluteDateTime:
+                // A valid value is held by its code, the key of ValidValueResource.Values.
+                case PropertyType.ValidValues:
                     return typeof(string);
 
                 default:

@@ -123,7 +123,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                     // Property names match regardless of case under the current culture, so
                     // results can differ between machines with different cultures.
                     var propertyType = taskType.Properties.FirstOrDefault(p => SamePropertyName(p.Name, property.Key));
-                    if (propertyType != null && propertyType.Type == PropertyType.ValidValue)
+                    if (propertyType != null && propertyType.Type == PropertyType.ValidValues)
                     {
                         var valid = taskType.GetValidValueForTaskProperty(propertyType as ValidValuesTaskTypePropertyResource);
                         string description;
