@@ -15,6 +15,11 @@ namespace MELSALIO.Orbit.Services
         LastYear,
         NextYear,
         CompleteHistory,
-        Custom
+        Custom,
+        // No window: the last completed task of each asset.
+        LastCompleted,
+        // The names the ArcMap add-in uses for CompleteHistory and Custom.
+        AllHistory = CompleteHistory,
+        DateRange = Custom
     }
 }

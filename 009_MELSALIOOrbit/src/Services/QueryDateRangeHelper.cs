@@ -155,7 +155,7 @@ namespace MELSALIO.Orbit.Services
         /// <summary>
         /// Any unrecognised label, null, or a label in different casing maps to Custom.
         /// </summary>
-        public static QueryDateRange GetEnumValue(string selection)
+        public static QueryDateRange GetEnumValue(this string selection)
         {
             switch (selection)
             {

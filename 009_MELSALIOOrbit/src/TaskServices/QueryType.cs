@@ -10,6 +10,10 @@ namespace MELSALIO.Orbit.TaskServices
         CompletedWithin,
         NextDue,
         DueWithin,
-        CurrentTasks
+        CurrentTasks,
+        Unknown,
+        // The names the report dialogs use for CompletedWithin and DueWithin.
+        CompletedWithinDateRange = CompletedWithin,
+        DueWithinDateRange = DueWithin
     }
 }

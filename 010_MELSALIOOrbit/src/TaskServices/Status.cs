@@ -10,6 +10,7 @@ namespace MELSALIO.Orbit.TaskServices
         New, 
         [Description("In Progress")]
         InProgress, 
-        Completed
+        Completed,
+        Pending
     }
 }

@@ -13,6 +13,7 @@ namespace MELSALIO.Orbit.TaskServices
         BadData,
         Conflict,
         Range,
-        ValidValue
+        ValidValue,
+        Fatal
     }
 }

@@ -5,9 +5,10 @@ namespace MELSALIO.Orbit.TaskServices.Operations
     /// </summary>
     public enum TaskFilterType
     {
-        Current,
+        ShowCurrentOnly,
         Completed,
         Assigned,
-        Unassigned
+        Unassigned,
+        None
     }
 }
