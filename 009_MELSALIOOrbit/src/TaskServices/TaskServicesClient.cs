@@ -86,6 +86,8 @@ namespace MELSALIO.Orbit.TaskServices
 
         public WorkflowOperations Workflow { get; private set; }
 
+        public HostedWorkflowOperations HostedWorkflows { get; private set; }
+
         private readonly Config _config;
         public Config Configuration
         {
@@ -143,8 +145,8 @@ namespace MELSALIO.Orbit.TaskServices
             _requestQueue = new OperationQueue(config.MaxConcurrentConnections);
             _largeContentRequestQueue = new OperationQueue(config.MaxConcurrentConnections);
             // This sets a process-wide static, so every client built later overwrites it; with
-            // MaxRetryCount 3 the limit becomes 4.
-            ServicePointManager.DefaultConnectionLimit = config.MaxRetryCount + 1;
+            // MaxConcurrentConnections 2 the limit becomes 3.
+            ServicePointManager.DefaultConnectionLimit = config.MaxConcurrentConnections + 1;
             // Throws if MediaType is not a valid media type string; the same value is also sent as
             // Accept and ContentType in synchronous mode.
             var mediaTypeHeaderValue = MediaTypeWithQualityHeaderValue.Parse(config.MediaType);
@@ -195,6 +197,7 @@ namespace MELSALIO.Orbit.TaskServices
             Photos = new PhotoOperations(this);
             TenantInfo = new TenantInfoOperations(this);
             Workflow = new WorkflowOperations(this);
+            HostedWorkflows = new HostedWorkflowOperations(this);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Net.Http;
 using System.Threading.Tasks;
 using MELSALIO.Geospatial.Services.Common.SDK.Extensions;
+using MELSALIO.Orbit.TaskServices.MediaTypeFormatters;
 
 namespace MELSALIO.Orbit.Services.Operations
 {
@@ -35,7 +36,7 @@ namespace MELSALIO.Orbit.Services.Operations
                 return default(T);
             }
             
-            _content = await Response.ReadContentAsync<T>().ConfigureAwait(false);
+            _content = await Response.ReadContentAsync<T>(OrbitJsonMediaTypeFormatter.JsonSettings).ConfigureAwait(false);
 
             return _content;
         }
