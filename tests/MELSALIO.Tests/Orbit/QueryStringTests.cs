@@ -21,10 +21,10 @@ namespace MELSALIO.Tests.Orbit
         {
             yield return Case(c => c.Tasks.GetAll(new GetAllTaskOptions
                 {
-                    Filter = TaskFilterType.ShowCurrentOnly, TaskTypeId = TypeId, Page = 2, PageSize = 50, DisplayNamePattern = "Pole #1",
+                    Filter = TaskFilterType.Current, TaskTypeId = TypeId, Page = 2, PageSize = 50, DisplayNamePattern = "Pole #1",
                     BoundingBox = new[] { 1.5, 2, 3, 4 }, DisableHypermedia = true, EOIDsOnly = true
                 }),
-                "api/Tasks?filter=showcurrentonly&taskTypeId=33333333-3333-3333-3333-333333333333&page=2&pageSize=50" +
+                "api/Tasks?filter=current&taskTypeId=33333333-3333-3333-3333-333333333333&page=2&pageSize=50" +
                 "&displayNamePattern=Pole+%231&bbox=1.5%2C2%2C3%2C4&disableHypermedia=true&eoidsOnly=true");
             yield return Case(c => c.Tasks.GetAll(new GetAllTaskOptions { DisableHypermedia = false, DisplayNamePattern = "" }), "api/Tasks");
             yield return Case(c => c.Queries.AllTasks(new AllTasksOptions { TaskTypeId = TypeId, StartDate = Start, EndDate = End, BoundingBox = new[] { 1.0, 2 } }),

@@ -5,7 +5,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
     /// </summary>
     public enum TaskFilterType
     {
-        ShowCurrentOnly,
+        Current,
         Completed,
         Assigned,
         Unassigned,
