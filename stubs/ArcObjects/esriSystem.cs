@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.esriSystem
         object Value { get; set; }
     }
 
-    /// <summary>The same identifier; here one interface with UID, so either form converts to the other.</summary>
+    /// <summary>The same identifier; here an IUID is a UID, so an IUID serves where a UID is asked for.</summary>
     public interface IUID : UID
     {
     }
