@@ -1,4 +1,4 @@
-namespace MELSALIO.Orbit.Services.ServiceContracts.Faults
+namespace MELSALIO.Geospatial.UserAgent.Sdk.Faults
 {
 	/// <summary>
 	/// Carries no data; the type alone signals a cancelled login.
