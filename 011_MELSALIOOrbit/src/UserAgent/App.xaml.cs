@@ -10,6 +10,8 @@ namespace MELSALIO.Orbit.UserAgent
     using System.ServiceModel;
     using System.Windows;
     using System.Windows.Threading;
+    using ILog = Common.Logging.ILog;
+    using LogManager = Common.Logging.LogManager;
 
     /// <summary>
     ///     Interaction logic for App.xaml

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using System.Xml;
 using Akavache;
 using MELSALIO.Geospatial.Desktop.Auth;
-using MELSALIO.Orbit.Services.ServiceContracts.Faults;
+using MELSALIO.Geospatial.UserAgent.Sdk.Faults;
 
 namespace MELSALIO.Orbit.UserAgent
 {

@@ -13,7 +13,9 @@ using Akavache;
 using MELSALIO.Geospatial.Desktop.Auth;
 using MELSALIO.Geospatial.Desktop.Auth.ViewModels;
 using MELSALIO.Orbit.UserAgent.ViewModels;
-using MELSALIO.Orbit.ServiceContracts;
+using MELSALIO.Geospatial.UserAgent.Sdk;
+using ILog = Common.Logging.ILog;
+using LogManager = Common.Logging.LogManager;
 
 namespace MELSALIO.Orbit.UserAgent
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.ServiceModel;
 using System.Windows.Threading;
 using Caliburn.Micro;
@@ -8,8 +9,8 @@ using Common.Logging;
 using MELSALIO.Geospatial.Desktop.Auth;
 using MELSALIO.Geospatial.Desktop.Auth.ViewModels;
 using MELSALIO.Geospatial.Services.Common.SDK.Exceptions;
-using MELSALIO.Orbit.Services;
-using MELSALIO.Orbit.Services.ServiceContracts.Faults;
+using MELSALIO.Geospatial.UserAgent.Sdk;
+using MELSALIO.Geospatial.UserAgent.Sdk.Faults;
 using Auth0.Windows;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,7 +18,9 @@ using MELSALIO.Orbit.UserAgent.Views;
 using MELSALIO.Orbit.UserAgent.ViewModels;
 using System.Windows.Interop;
 using System.Reflection;
-using MELSALIO.Orbit.ServiceContracts;
+using Newtonsoft.Json;
+using ILog = Common.Logging.ILog;
+using LogManager = Common.Logging.LogManager;
 
 namespace MELSALIO.Orbit.UserAgent
 {
@@ -32,7 +35,10 @@ namespace MELSALIO.Orbit.UserAgent
 
         private readonly ObservableCollection<ISSOAuthenticatorCallback> _registeredCallbacks;
         private readonly List<ISSOAuthenticatorCallback> _registeredCallbacksToRemove;
-        private LoginForm _loginForm;
+        private readonly Dictionary<LoginSession, LoginRequirements> _sessions;
+        // Typed by its WindowsBase ancestor, so that this type loads where PresentationFramework
+        // is missing (Mono); it holds the LoginForm.
+        private System.Windows.DependencyObject _loginForm;
         private LoginFormViewModel _loginFormViewModel;
         private IAuthManager _authManager;
         private bool _programmaticClose;
@@ -43,6 +49,7 @@ namespace MELSALIO.Orbit.UserAgent
             _dispatcher = dispatcher;
             _loginStateChangeCallbackList = new List<ISSOAuthenticatorCallback>();
             _registeredCallbacksToRemove = new List<ISSOAuthenticatorCallback>();
+            _sessions = new Dictionary<LoginSession, LoginRequirements>();
             _registeredCallbacks = new ObservableCollection<ISSOAuthenticatorCallback>();
             _registeredCallbacks.CollectionChanged += _registeredCallback_CollectionChanged;
             _authManager = authManager;
@@ -77,7 +84,7 @@ namespace MELSALIO.Orbit.UserAgent
             _programmaticClose = true;
             _dispatcher.Invoke(() =>
             {
-               _loginForm?.Close();
+               (_loginForm as System.Windows.Window)?.Close();
             });
             _loginForm = null;
         }
@@ -91,7 +98,8 @@ namespace MELSALIO.Orbit.UserAgent
                 {
                     callback.LoginStatusChanged(currentLoginState);
                 }
-                catch (CommunicationException)
+                // The same failures by which the pings tell a caller is gone.
+                catch (Exception e) when (e is CommunicationException || e is ObjectDisposedException || e is TimeoutException)
                 {
                     collection.Add(callback);
                 }
@@ -103,7 +111,10 @@ namespace MELSALIO.Orbit.UserAgent
             }
         }
 
-        public LoginStates RegisterForLoginStateChange()
+        /// <summary>
+        /// Registers the caller for state changes and pings, and keeps its requirements under a new session.
+        /// </summary>
+        public LoginSession CreateSession(LoginRequirements requirements)
         {
             var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
             if ((callback != null) && (!_loginStateChangeCallbackList.Contains(callback)))
@@ -111,6 +122,13 @@ namespace MELSALIO.Orbit.UserAgent
                 _loginStateChangeCallbackList.Add(callback);
             }
             AddRegisteredCallback();
+            var session = new LoginSession(Guid.NewGuid().ToString());
+            _sessions[session] = requirements;
+            return session;
+        }
+
+        public LoginStates LoginState(LoginSession session)
+        {
             if (_authManager.User != null)
             {
                 return LoginStates.LoggedIn;
@@ -118,7 +136,7 @@ namespace MELSALIO.Orbit.UserAgent
             return LoginStates.LoggedOut;
         }
 
-        public Task LoginAsync(IntPtr windowHandle)
+        public Task LoginAsync(LoginSession session, nint windowHandle)
         {
             Log.Debug("Login Requested");
             AddRegisteredCallback();
@@ -129,14 +147,15 @@ namespace MELSALIO.Orbit.UserAgent
                     _dispatcher.Invoke(() => { 
                         _programmaticClose = false;
                         _loginFormViewModel = (LoginFormViewModel)IoC.GetInstance(typeof(LoginFormViewModel), null);
-                        _loginForm = new LoginForm();
-                        ViewModelBinder.Bind(_loginFormViewModel, _loginForm, null);
+                        var loginForm = new LoginForm();
+                        _loginForm = loginForm;
+                        ViewModelBinder.Bind(_loginFormViewModel, loginForm, null);
 
-                        var _loginFormWindowHelper = new WindowInteropHelper(_loginForm);
+                        var _loginFormWindowHelper = new WindowInteropHelper(loginForm);
                         _loginFormWindowHelper.Owner = windowHandle;
 
                         ((AuthManager)_authManager).Window = windowHandle != IntPtr.Zero ? new WindowWrapper(_loginFormWindowHelper.Handle) : null;
-                        _loginForm.ShowDialog();
+                        loginForm.ShowDialog();
 
                         if (!_programmaticClose)
                         {
@@ -157,16 +176,16 @@ namespace MELSALIO.Orbit.UserAgent
             return Task.FromResult(0);
         }
 
-        public async Task LogoutAsync()
+        public async Task LogoutAsync(LoginSession session)
         {     
             AddRegisteredCallback();
             await _dispatcher.Invoke(async () => { await _authManager.LogoutAsync(); });
         }
 
-        public string GetToken(string appName)
+        public string GetToken(LoginSession session, string serviceName)
         {
             string result = null;
-            if (_authManager.User?.TokenCache.TryGetValue(appName, out result) ?? false)
+            if (_authManager.User?.TokenCache.TryGetValue(serviceName, out result) ?? false)
             {
                 return result;
             }
@@ -174,9 +193,15 @@ namespace MELSALIO.Orbit.UserAgent
             return null;
         }
 
-        public void Register()
+        public string LoggedInUserJsonString(LoginSession session)
         {
-            AddRegisteredCallback();
+            var user = _authManager.User;
+            return user == null ? null : JsonConvert.SerializeObject(user);
+        }
+
+        public int UserAgentProcessId()
+        {
+            return Process.GetCurrentProcess().Id;
         }
 
         public void DeRegister()
