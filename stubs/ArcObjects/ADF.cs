@@ -105,6 +105,12 @@ namespace ESRI.ArcGIS.ADF.CATIDs
     {
     }
 
+    /// <summary>ArcMap dockable windows.</summary>
+    [Guid("117623B5-F9D1-11D3-A67F-0008C7DF97B9")]
+    public sealed class MxDockableWindows : ComponentCategory<MxDockableWindows>
+    {
+    }
+
     /// <summary>Plug-in workspace factory helpers.</summary>
     [Guid("D4E2A322-5D59-11D2-89FD-006097AFF44E")]
     public sealed class PlugInWorkspaceFactoryHelpers : ComponentCategory<PlugInWorkspaceFactoryHelpers>

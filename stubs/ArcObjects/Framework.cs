@@ -32,6 +32,17 @@ namespace ESRI.ArcGIS.Framework
         void Show(bool show);
     }
 
+    /// <summary>A dockable window an add-in defines: the host makes it with OnCreate(application) and shows ChildHWND's window under Caption.</summary>
+    public interface IDockableWindowDef
+    {
+        int ChildHWND { get; }
+        string Caption { get; }
+        string Name { get; }
+        object UserData { get; }
+        void OnCreate(object hook);
+        void OnDestroy();
+    }
+
     public interface IDockableWindowManager
     {
         IDockableWindow GetDockableWindow(UID id);

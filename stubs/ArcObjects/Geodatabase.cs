@@ -224,6 +224,7 @@ namespace ESRI.ArcGIS.Geodatabase
         string get_ClassName(int classIndex);
         int get_OIDFieldIndex(int classIndex);
         int get_ShapeFieldIndex(int classIndex);
+        IFields get_Fields(int classIndex);
         IPlugInCursorHelper FetchAll(int classIndex, string whereClause, object fieldMap);
         IPlugInCursorHelper FetchByEnvelope(int classIndex, IEnvelope env, bool strictSearch, string whereClause, object fieldMap);
         IPlugInCursorHelper FetchByID(int classIndex, int id, object fieldMap);
