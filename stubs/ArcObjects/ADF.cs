@@ -2,7 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.SystemUI;
@@ -160,12 +164,56 @@ namespace ESRI.ArcGIS.ADF.COMSupport
 {
     /// <summary>
     /// Converts .NET fonts and bitmaps for ArcObjects symbols. ArcMap gives OLE objects (stdole.IFontDisp,
-    /// stdole.IPictureDisp); with no OLE here, the font or bitmap itself is given.
+    /// stdole.IPictureDisp); here an object standing for one, which casts to a caller's own copy of that interface.
     /// </summary>
     public static class OLE
     {
-        public static object GetIFontDispFromFont(Font font) => font;
+        private static readonly Guid IFontDisp = new Guid("BEF6E003-A874-101A-8BBA-00AA00300CAB");
+        private static readonly Guid IPictureDisp = new Guid("7BF80981-BF32-101A-8BBB-00AA00300CAB");
 
-        public static object GetIPictureDispFromBitmap(Bitmap bitmap) => bitmap;
+        public static object GetIFontDispFromFont(Font font) => OleObject.Wrap(font, IFontDisp);
+
+        public static object GetIPictureDispFromBitmap(Bitmap bitmap) => OleObject.Wrap(bitmap, IPictureDisp);
+    }
+
+    /// <summary>
+    /// Stands for an OLE object: casts to any interface with its IID (matched by Guid, as COM does, so a caller's
+    /// embedded interop copy is accepted), and a call goes to the .NET object's member of the same name.
+    /// </summary>
+    internal sealed class OleObject : RealProxy, IRemotingTypeInfo
+    {
+        private readonly object _target;
+        private readonly Guid _iid;
+
+        private OleObject(object target, Guid iid) : base(typeof(MarshalByRefObject))
+        {
+            _target = target ?? throw new ArgumentNullException(nameof(target));
+            _iid = iid;
+        }
+
+        public static object Wrap(object target, Guid iid) => new OleObject(target, iid).GetTransparentProxy();
+
+        public string TypeName { get; set; }
+
+        public bool CanCastTo(Type fromType, object o) => fromType.IsInterface && fromType.GUID == _iid;
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            var call = (IMethodCallMessage)msg;
+            var method = _target.GetType().GetMethod(call.MethodName, call.MethodSignature as Type[] ?? Type.EmptyTypes);
+            if (method == null)
+            {
+                return new ReturnMessage(new NotSupportedException($"The stand-in's OLE object has no {call.MethodName}."), call);
+            }
+
+            try
+            {
+                return new ReturnMessage(method.Invoke(_target, call.Args), null, 0, call.LogicalCallContext, call);
+            }
+            catch (TargetInvocationException ex)
+            {
+                return new ReturnMessage(ex.InnerException, call);
+            }
+        }
     }
 }
