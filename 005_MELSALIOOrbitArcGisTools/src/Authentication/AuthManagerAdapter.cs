@@ -63,20 +63,20 @@ namespace MELSALIO.Orbit.ArcGisTools.Authentication
             Log.Debug( $@"Handle LoginStatusChanged: {currentLoginState}" );
             switch ( currentLoginState )
             {
-                case LoginStates.LoggingIn:
+                case LoginStates.LoggedIn:
                     _isLoggedIn = true;
                     _loggedInUser = _authenticator.LoggedInUser();
                     _statusBar.Message( $"Signed in as {_loggedInUser.UserId}" );
                     LoggedIn?.Invoke( this, new UserEventArgs( _loggedInUser ) );
                     break;
-                case LoginStates.LoggingOut:
+                case LoginStates.LoggedOut:
                     _isLoggedIn = false;
                     _statusBar.Message( "Signed out" );
                     LoggedOut?.Invoke( this, new UserEventArgs( null ) );
                     break;
                 // A token refresh replaces the cached user but leaves the logged-in flag
                 // unchanged.
-                case LoginStates.TokenLoggingIn:
+                case LoginStates.TokenRefreshed:
                     _loggedInUser = _authenticator.LoggedInUser();
                     TokenRefreshed?.Invoke( this, new UserEventArgs( _loggedInUser ) );
                     break;

@@ -17,7 +17,6 @@ using MELSALIO.Orbit.ArcGisTools.Annotations;
 using MELSALIO.Orbit.ArcGisTools.Extensions;
 using MELSALIO.Orbit.Reporting.Excel;
 using MELSALIO.Orbit.TaskServices;
-using ValidValue = SD.Tools.Algorithmia.GeneralDataStructures.Pair<string>;
 
 namespace MELSALIO.Orbit.ArcGisTools.CreateTasks
 {
@@ -169,7 +168,7 @@ namespace MELSALIO.Orbit.ArcGisTools.CreateTasks
 
         private bool ShouldCreate(TaskViewModel taskViewModel)
         {
-            return taskViewModel.Status == TaskCreationStatus.New || taskViewModel.Status == TaskCreationStatus.Error;
+            return taskViewModel.Status == TaskCreationStatus.None || taskViewModel.Status == TaskCreationStatus.Error;
         }
 
         public async Task InitializeAsync(IEnumerable<IFeatureLayer> featureLayers)

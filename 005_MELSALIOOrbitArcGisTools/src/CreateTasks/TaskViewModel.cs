@@ -57,7 +57,7 @@ namespace MELSALIO.Orbit.ArcGisTools.CreateTasks
                 }
 
                 // For example, "FacilityID: 12 [Created]". New rows show no suffix.
-                if (Status != TaskCreationStatus.New)
+                if (Status != TaskCreationStatus.None)
                     name += string.Format(" [{0}]", Status);
 
                 return name;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ESRI.ArcGIS.Geodatabase;
 using MELSALIO.Orbit.TaskServices;
-using MELSALIO.Orbit.TaskServices.Contracts;
 using Microsoft.VisualBasic;
 using Common.Logging;
 

@@ -5,7 +5,7 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
     using ESRI.ArcGIS.esriSystem;
     using ESRI.ArcGIS.Geodatabase;
     using MELSALIO.Orbit.ArcGisTools.Utilities;
-    using MELSALIO.Orbit.ServicesApi;
+    using MELSALIO.Orbit.ArcGisTools.Extensions;
     using MELSALIO.Orbit.TaskServices;
     using System;
     using System.Diagnostics;

@@ -16,12 +16,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MELSALIO.Orbit.ArcGisTools.Extensions;
 using MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols;
-using MELSALIO.Orbit.JsonConversion;
-using MELSALIO.Orbit.ObjectMapping;
 using MELSALIO.Orbit.TaskServices;
-using MELSALIO.Orbit.TaskServices.Runtime;
 using Color = MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols.Color;
-using IConvertor = MELSALIO.Orbit.ArcGisTools.TaskEditor.ArcObjectsRedlineTypeToPrv.IConvertor;
 using TextSymbol = MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols.TextSymbol;
 using SimpleFillSymbol = MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols.SimpleFillSymbol;
 using SimpleLineSymbol = MELSALIO.Orbit.GeoServices.ResourceObjects.Symbols.SimpleLineSymbol;
@@ -332,7 +328,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
                     return esriSimpleLineStyle.esriSLSDashDotDot;
                 case SimpleLineStyle.Dot:
                     return esriSimpleLineStyle.esriSLSDot;
-                case SimpleLineStyle.None:
+                case SimpleLineStyle.Null:
                     return esriSimpleLineStyle.esriSLSNull;
                 case SimpleLineStyle.Solid:
                     return esriSimpleLineStyle.esriSLSSolid;
@@ -355,7 +351,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
                     return esriSimpleFillStyle.esriSFSForwardDiagonal;
                 case SimpleFillStyle.Horizontal:
                     return esriSimpleFillStyle.esriSFSHorizontal;
-                case SimpleFillStyle.None:
+                case SimpleFillStyle.Null:
                     return esriSimpleFillStyle.esriSFSNull;
                 case SimpleFillStyle.Solid:
                     return esriSimpleFillStyle.esriSFSSolid;
@@ -393,7 +389,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
                     return esriTextVerticalAlignment.esriTVABaseline;
                 case VerticalTextAlignment.Bottom:
                     return esriTextVerticalAlignment.esriTVABottom;
-                case VerticalTextAlignment.Center:
+                case VerticalTextAlignment.Middle:
                     return esriTextVerticalAlignment.esriTVACenter;
                 case VerticalTextAlignment.Top:
                     return esriTextVerticalAlignment.esriTVATop;
@@ -412,7 +408,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
                     return esriTextHorizontalAlignment.esriTHALeft;
                 case HorizontalTextAlignment.Right:
                     return esriTextHorizontalAlignment.esriTHARight;
-                case HorizontalTextAlignment.Full:
+                case HorizontalTextAlignment.Justify:
                     return esriTextHorizontalAlignment.esriTHAFull;
                 default:
                     throw new InvalidEnumArgumentException("textAlignment", (int)textAlignment, typeof(HorizontalTextAlignment));

@@ -9,7 +9,6 @@ using System.Windows.Documents;
 using ESRI.ArcGIS.Carto;
 using ReactiveUI;
 using MELSALIO.Orbit.ArcGisTools.Adorners;
-using MELSALIO.Orbit.ArcGisTools.Controls.SearchBar;
 using MELSALIO.Orbit.ArcGisTools.Extensions;
 using Task = System.Threading.Tasks.Task;
 using Cursors = System.Windows.Input.Cursors;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Common.Logging;
 using ESRI.ArcGIS.Carto;
@@ -45,7 +46,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
 			IMap map = GetMap();
 			IGraphicsContainer graphicsContainer = GetGraphicsContainer(true);
 
-			IElement[] elements = _typeConverter.ToArcObjectsGraphicElements(redline, map);
+			IElement[] elements = _typeConverter.ToArcObjectsGraphicElements(redline, map).ToArray();
 			foreach (IElement element in elements)
 			{
 				// Index 0 is passed for every element.
