@@ -35,6 +35,35 @@ namespace MELSALIO.Orbit.ArcGisTools.Annotations
         /// </summary>
         WithMembers = Itself | Members
     }
+
+    /// <summary>
+    /// The marked value is never null.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property |
+                    AttributeTargets.Delegate | AttributeTargets.Field | AttributeTargets.Event)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// The marked method raises INotifyPropertyChanged.PropertyChanged for the property named by its
+    /// argument.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
+    }
+}
+
+namespace MELSALIO.Geospatial.WindowsPresentation.Properties
+{
+    /// <summary>
+    /// The delegate passed to the marked parameter is invoked before the method returns and not kept.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public sealed class InstantHandleAttribute : Attribute
+    {
+    }
 }
 
 #pragma warning restore 1591

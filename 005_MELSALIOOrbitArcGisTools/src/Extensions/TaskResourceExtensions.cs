@@ -3,6 +3,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Extensions
     using ESRI.ArcGIS.Carto;
     using ESRI.ArcGIS.Geodatabase;
     using ESRI.ArcGIS.Geometry;
+    using MELSALIO.Orbit.ArcGisTools.Utilities;
     using MELSALIO.Orbit.TaskServices;
 
     internal static class TaskResourceExtensions
@@ -15,7 +16,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Extensions
                 gpsPoint = new PointClass();
                 // The service stores longitude and latitude in WGS84, so the point is given that
                 // spatial reference.
-                gpsPoint.SpatialReference = CreateWgs84SpatialReference();
+                gpsPoint.SpatialReference = Wgs84.CreateWgs84SpatialReference();
                 var gps = task.Location.Gps;
                 // The zeros are never used, because HasGpsLocation requires both coordinates.
                 gpsPoint.PutCoords(gps.Lng ?? 0.0, gps.Lat ?? 0.0);
@@ -43,7 +44,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Extensions
                 var shape = feature.ShapeCopy;
                 if (shape != null)
                 {
-                    var wgs84 = CreateWgs84SpatialReference();
+                    var wgs84 = Wgs84.CreateWgs84SpatialReference();
                     // Project changes the shape in place; it is safe here because ShapeCopy
                     // returned a copy, not the stored shape.
                     shape.Project(wgs84);
@@ -125,12 +126,6 @@ namespace MELSALIO.Orbit.ArcGisTools.Extensions
             }
 
             return gps;
-        }
-
-        private static IGeographicCoordinateSystem CreateWgs84SpatialReference()
-        {
-            // Creates a new WGS84 coordinate system on each call.
-            return new SpatialReferenceEnvironmentClass().CreateGeographicCoordinateSystem((int)esriSRGeoCSType.esriSRGeoCS_WGS1984);
         }
     }
 }

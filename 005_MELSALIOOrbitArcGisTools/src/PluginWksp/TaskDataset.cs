@@ -186,7 +186,7 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
               var currenttasks = new Operations.GetAllTaskOptions
               {
                 TaskTypeId = _taskType.ID,
-                Filter = Operations.TaskFilterType.ShowCurrentOnly,
+                Filter = Operations.TaskFilterType.Current,
                 DisableHypermedia = false,
                 EOIDsOnly = true
               };
@@ -423,7 +423,7 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
       var currenttasks = new Operations.GetAllTaskOptions
       {
         TaskTypeId = _taskType.ID,
-        Filter = Operations.TaskFilterType.ShowCurrentOnly,
+        Filter = Operations.TaskFilterType.Current,
         BoundingBox = boundingBox,
         DisableHypermedia = true
       };
@@ -523,6 +523,54 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
       return DatasetType != esriDatasetType.esriDTTable
         ? 1
         : -1;
+    }
+
+    /// <summary>
+    /// OBJECTID, SHAPE (a WGS84 point), the task fields TaskCursor fills, then one field per task
+    /// type property. A property name that is not a valid field name, or that is taken, gets a
+    /// sanitized name, and the class's name mapping leads that field back to the property.
+    /// </summary>
+    public IFields get_Fields(int classIndex)
+    {
+      Log.TraceFormat("{0}::get_Fields({1})", LocalDatasetName, classIndex);
+      var fields = new FieldsClass();
+      AddField(fields, "OBJECTID", esriFieldType.esriFieldTypeOID);
+      if (DatasetType != esriDatasetType.esriDTTable)
+      {
+        IGeometryDefEdit geometryDef = new GeometryDefClass();
+        geometryDef.GeometryType_2 = GeometryType;
+        geometryDef.SpatialReference_2 = _spatialReference;
+        AddField(fields, "SHAPE", esriFieldType.esriFieldTypeGeometry, (IGeometryDef)geometryDef);
+      }
+
+      AddField(fields, "TASKID", esriFieldType.esriFieldTypeGUID);
+      AddField(fields, "DISPLAYNAME", esriFieldType.esriFieldTypeString);
+      AddField(fields, "STATUS", esriFieldType.esriFieldTypeString);
+      AddField(fields, "ATTACHMENTS", esriFieldType.esriFieldTypeString);
+      AddField(fields, "COMPLETIONDATE", esriFieldType.esriFieldTypeDate);
+      AddField(fields, "DUEDATE", esriFieldType.esriFieldTypeDate);
+      AddField(fields, "CREATEDDATE", esriFieldType.esriFieldTypeDate);
+      AddField(fields, "OWNER", esriFieldType.esriFieldTypeString);
+      AddField(fields, "LOCATION_GLOBALID", esriFieldType.esriFieldTypeGUID);
+
+      var nameMapping = _nameMappingByClassIndex.Get(classIndex);
+      foreach (var property in _taskType.Properties)
+      {
+        var fieldName = _sanitizer.SanitizeFieldName(property.Name, name => fields.FindField(name) > -1);
+        nameMapping[fieldName] = property.Name;
+        AddField(fields, fieldName, GetEsriType(property.Type));
+      }
+
+      return fields;
+    }
+
+    private static void AddField(IFieldsEdit fields, string name, esriFieldType type, IGeometryDef geometryDef = null)
+    {
+      IFieldEdit field = new FieldClass();
+      field.Name_2 = name;
+      field.Type_2 = type;
+      field.GeometryDef_2 = geometryDef;
+      fields.AddField((IField)field);
     }
 
     private static esriFieldType GetEsriType(PropertyType type)
