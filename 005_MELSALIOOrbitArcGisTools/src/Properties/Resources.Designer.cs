@@ -69,7 +69,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Current Task.
+        ///   Looks up a localized string similar to All Tasks.
         /// </summary>
         internal static string AddNewAllTasksLayerCaption {
             get {
