@@ -120,6 +120,7 @@ namespace ESRI.ArcGIS.Geodatabase
 
     public interface IClass
     {
+        IFields Fields { get; }
         int FindField(string name);
     }
 
@@ -164,6 +165,7 @@ namespace ESRI.ArcGIS.Geodatabase
 
     public interface IWorkspace
     {
+        string PathName { get; }
     }
 
     public interface IWorkspaceFactory
@@ -182,6 +184,8 @@ namespace ESRI.ArcGIS.Geodatabase
 
     public interface IFeatureClassContainer
     {
+        int ClassCount { get; }
+        IFeatureClass get_Class(int index);
         IFeatureClass get_ClassByName(string name);
     }
 

@@ -58,10 +58,10 @@ namespace ESRI.ArcGIS.Geodatabase
         public void set_Value(int index, object value) => _values[index] = value;
     }
 
-    /// <summary>A feature of an in-memory feature class; the host sets its Shape and values.</summary>
+    /// <summary>A feature of an in-memory feature class or read from a plug-in cursor; the host sets its Shape and values.</summary>
     public class MemoryFeature : RowBufferClass, IFeature
     {
-        internal MemoryFeature(MemoryFeatureClass featureClass, int oid) : base(featureClass.Fields)
+        internal MemoryFeature(IObjectClass featureClass, IFields fields, int oid) : base(fields)
         {
             Class = featureClass;
             OID = oid;
@@ -69,7 +69,7 @@ namespace ESRI.ArcGIS.Geodatabase
 
         public IObjectClass Class { get; }
         public bool HasOID => true;
-        public int OID { get; }
+        public int OID { get; internal set; }
         public IGeometry Shape { get; set; }
         public IGeometry ShapeCopy => (IGeometry)((IClone)Shape)?.Clone();
     }
@@ -94,7 +94,7 @@ namespace ESRI.ArcGIS.Geodatabase
 
         public MemoryFeature CreateFeature()
         {
-            var feature = new MemoryFeature(this, _features.Count + 1);
+            var feature = new MemoryFeature(this, Fields, _features.Count + 1);
             for (var i = 0; i < Fields.FieldCount; i++)
             {
                 if (Fields.Field[i].Type == esriFieldType.esriFieldTypeOID)
