@@ -18,6 +18,7 @@ using MELSALIO.Orbit.ArcGisTools.Authentication;
 using MELSALIO.Orbit.ArcGisTools.Extensions;
 using MELSALIO.Orbit.ArcGisTools.PluginWksp;
 using MELSALIO.Orbit.ArcGisTools.TaskEditor;
+using MELSALIO.Orbit.ArcGisTools.Utilities;
 using MELSALIO.Orbit.Services;
 using MELSALIO.Orbit.TaskServices;
 
@@ -34,7 +35,17 @@ namespace MELSALIO.Orbit.ArcGisTools.AppExtension
     [ProgId("IxriRio.OrbitAppExtension")]
     public class OrbitAppExtension : IExtension, IPersistVariant
     {
-        static readonly ILog Log = LogManager.GetLogger<OrbitAppExtension>();
+        static readonly ILog Log;
+
+        /// <summary>
+        /// The add-in's logging is attached to NLog before the first logger is taken, as loggers
+        /// keep the adapter they were made with.
+        /// </summary>
+        static OrbitAppExtension()
+        {
+            LoggingInitializer.EnsureInitialized();
+            Log = LogManager.GetLogger<OrbitAppExtension>();
+        }
 
         class InternetStatusService : InternetStatusServiceBase
         {
