@@ -55,7 +55,7 @@ namespace MELSALIO.Orbit.Reporting.Excel
             _application = (Application)application;
             _authenticator = new SSOAuthenticator(x =>
             {
-                x.AppName = "ArcFM Mobile (OIDC)";
+                x.AppName = FriendlyName;
                 x.ServicesToLoginTo = new[]
                 {
                     "TaskServices"

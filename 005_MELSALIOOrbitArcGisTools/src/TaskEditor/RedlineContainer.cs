@@ -17,7 +17,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
 	{
 		private static readonly ILog Log = LogManager.GetLogger<RedlineContainer>();
 
-		private const string OrbitGraphicsLayerName = "ArcFM Mobile Redlines";
+		internal const string OrbitGraphicsLayerName = "ArcFM Mobile Redlines";
 
 		private readonly Func<IMap> _mapProvider;
 		private readonly ArcObjectsRedlineTypeConverter _typeConverter = new ArcObjectsRedlineTypeConverter();

@@ -30,7 +30,7 @@ namespace MELSALIO.Tests.ArcMap
     [Collection("TaskServices")]
     public class ArcMapAddInTests
     {
-        private const string RedlinesLayer = "ArcFM Mobile Redlines";
+        private const string RedlinesLayer = RedlineContainer.OrbitGraphicsLayerName;
 
         [Fact]
         public void Startup_RegistersTheServicesOrbitApiIsBuiltFrom_SaveDropsRedlines_ShutdownReleasesThem()
