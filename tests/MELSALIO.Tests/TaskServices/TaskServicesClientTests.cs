@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using MELSALIO.Geospatial.Services.Common.SDK.Exceptions;
 using MELSALIO.Orbit.Services;
@@ -25,10 +24,7 @@ namespace MELSALIO.Tests.TaskServices
 
         public TaskServicesFixture()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            var port = Loopback.FreePort();
             Server = new TaskServicesStandIn.TaskServicesServer("http://127.0.0.1:" + port + "/",
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
         }

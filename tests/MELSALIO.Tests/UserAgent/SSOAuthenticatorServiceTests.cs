@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Akavache.Sqlite3;
@@ -33,10 +32,7 @@ namespace MELSALIO.Tests.UserAgent
             _authManager = new AuthManager("TaskServices", new[] { "Access" }, storage);
             _authManager.LoginAsync("ann").GetAwaiter().GetResult();
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = Loopback.FreePort();
 
             _service = new SSOAuthenticatorService(_authManager, null);
             _host = new ServiceHost(_service, new Uri($"net.tcp://localhost:{port}/Orbit"));
