@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Akavache.Sqlite3;
