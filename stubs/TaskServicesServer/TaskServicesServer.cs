@@ -37,6 +37,7 @@ namespace TaskServicesStandIn
         private Func<TaskResource, TaskResource> _task;
         private Func<PhotoResource, PhotoResource> _photo;
         private Func<FileResource, FileResource> _file;
+        private Func<RedlineResource, RedlineResource> _redline;
         private Func<BaseMapResource, BaseMapResource> _baseMap;
         private Func<MapServiceResource, MapServiceResource> _mapService;
         private Func<OrbitTilePackageResource, OrbitTilePackageResource> _tilePackage;
@@ -81,7 +82,7 @@ namespace TaskServicesStandIn
             On("GET", "api/Tasks/query/{kind}", Query);
             On("GET", "api/Tasks/{id}/Files", r => Reply.Json(_store.Files.Where(f => f.TaskID == Guid.Parse(r["id"])).Select(_file)));
             On("GET", "api/Tasks/{id}/Photos", r => Reply.Json(_store.Photos.Where(p => p.TaskID == Guid.Parse(r["id"])).Select(_photo)));
-            On("GET", "api/Tasks/{id}/Redlines", r => Reply.Json(_store.Redlines.Where(p => p.TaskID == Guid.Parse(r["id"]))));
+            On("GET", "api/Tasks/{id}/Redlines", r => Reply.Json(_store.Redlines.Where(p => p.TaskID == Guid.Parse(r["id"])).Select(_redline)));
             On("GET", "api/TaskTypes/{id}/Bounds", r => Reply.Json(Bounds(Guid.Parse(r["id"]))));
             On("POST", "api/Photos", r => Attach(r, "photo-resource", _store.Photos, p => p.TaskID, _photo));
             On("POST", "api/Files", r => Attach(r, "file-resource", _store.Files, f => f.TaskID, _file));
@@ -101,7 +102,7 @@ namespace TaskServicesStandIn
             _tilePackage = Resources("api/OrbitTilePackages", _store.OrbitTilePackages, t => t.DisplayName, true);
             Resources("api/Workflows", _store.Workflows, w => w.WorkflowName, false);
             Resources("api/HostedWorkflows", _store.HostedWorkflows, w => w.WorkflowName, true);
-            Resources("api/redlines", _store.Redlines, r => null, true, null, (redline, old) => redline.ETag = Guid.NewGuid().ToString("N"));
+            _redline = Resources("api/redlines", _store.Redlines, r => null, true, null, (redline, old) => redline.ETag = Guid.NewGuid().ToString("N"));
             _photo = Resources("api/Photos", _store.Photos, p => p.Caption, true);
             _file = Resources("api/Files", _store.Files, f => f.Filename, true);
         }
@@ -204,12 +205,15 @@ namespace TaskServicesStandIn
         /// <summary>
         /// A task needs a known task type; it keeps its creation date, is dated when completed
         /// without a date, and is named from its type's display name format when sent unnamed.
+        /// Sent with no asset id, it takes its location's ObjectID as the asset id.
         /// </summary>
         private void SaveTask(TaskResource task, TaskResource old)
         {
             var taskType = _store.TaskTypes.FirstOrDefault(t => t.ID == task.TaskTypeID)
                 ?? throw new ArgumentException("No task type " + task.TaskTypeID);
             task.CreatedDate = old?.CreatedDate ?? DateTime.UtcNow;
+            if (task.EntityObjectID == 0 && task.Location?.ObjectID != null)
+                task.EntityObjectID = task.Location.ObjectID.Value;
             if (task.Status == Status.Completed && task.CompletionDate == null)
                 task.CompletionDate = DateTime.UtcNow;
             if (string.IsNullOrEmpty(task.DisplayName))
@@ -218,7 +222,7 @@ namespace TaskServicesStandIn
 
         /// <summary>
         /// One page of the tasks (page from 1, 50 a page by default), oldest first; X-NextPageLink
-        /// holds the next page's URL, empty on the last page.
+        /// holds the next page's URL, empty on the last page. An eoidsOnly list is sent whole.
         /// </summary>
         private Reply ListTasks(Request r, Func<TaskResource, TaskResource> linked)
         {
@@ -238,9 +242,10 @@ namespace TaskServicesStandIn
                 tasks = tasks.Where(t => t.DisplayName != null && pattern.IsMatch(t.DisplayName));
             }
 
-            var page = Math.Max(1, int.Parse(r["page"] ?? "1", CultureInfo.InvariantCulture));
-            var pageSize = int.Parse(r["pageSize"] ?? "50", CultureInfo.InvariantCulture);
             var all = tasks.OrderBy(t => t.CreatedDate).ThenBy(t => t.ID).ToList();
+            var whole = string.Equals(r["eoidsOnly"], "true", StringComparison.OrdinalIgnoreCase);
+            var page = whole ? 1 : Math.Max(1, int.Parse(r["page"] ?? "1", CultureInfo.InvariantCulture));
+            var pageSize = whole ? all.Count : int.Parse(r["pageSize"] ?? "50", CultureInfo.InvariantCulture);
             var reply = TaskList(r, all.Skip((page - 1) * pageSize).Take(pageSize));
             var next = HttpUtility.ParseQueryString(r.Http.Url.Query);
             next["page"] = (page + 1).ToString(CultureInfo.InvariantCulture);
@@ -331,6 +336,8 @@ namespace TaskServicesStandIn
             var used = taskType.Properties.OfType<ValidValuesTaskTypePropertyResource>().Select(p => p.ValidValue).ToList();
             taskType.ValidValues = new HashSet<ValidValueResource>(_store.ValidValues.Where(v => used.Contains(v.ID)));
             yield return new LinkResource("api/TaskTypes/" + taskType.ID + "/Bounds", "Bounds", HttpVerb.Get);
+            if (taskType.MapService != Guid.Empty)
+                yield return new LinkResource("api/MapServices/" + taskType.MapService, "MapService", HttpVerb.Get);
         }
 
         /// <summary>

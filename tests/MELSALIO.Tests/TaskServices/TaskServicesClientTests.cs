@@ -89,6 +89,7 @@ namespace MELSALIO.Tests.TaskServices
             crossing.Properties.Add(new ValidValuesTaskTypePropertyResource { Name = "Crew", ValidValue = crews.ID });
             crossing = await client.TaskTypes.Create(crossing).GetContentAsync();
             Assert.Equal("Alpha", crossing.ValidValues.Single().Values["A"]);
+            Assert.Null(await crossing.GetMapService(client).GetContentAsync());
             crews.Values["B"] = "Bravo";
             await client.ValidValues.Update(crews).GetContentAsync();
             Assert.Equal("Bravo", (await client.ValidValues.Get("Crews").GetContentAsync()).Values["B"]);
@@ -252,11 +253,45 @@ namespace MELSALIO.Tests.TaskServices
         }
 
         [Fact]
-        public async Task MissingLink_GivesNullContent()
+        public async Task TaskTypeMapService_IsTheTypesMapService()
         {
             var client = _fixture.Client();
             var pole = await client.TaskTypes.Get("PoleInspection").GetContentAsync();
-            Assert.Null(await pole.GetMapService(client).GetContentAsync());
+            Assert.Equal("Electric", (await pole.GetMapService(client).GetContentAsync()).DisplayName);
+        }
+
+        [Fact]
+        public async Task RedlinesListedOnTheirTask_CanBeUpdated()
+        {
+            var client = _fixture.Client();
+            var task = await client.Tasks.Get(Guid.Parse("10000000-0000-0000-0000-000000000005")).GetContentAsync();
+            var listed = (await task.GetRedlines(client).GetContentAsync()).First();
+            Assert.NotEqual(listed.ETag, (await client.Redlines.Update(listed).GetContentAsync()).ETag);
+        }
+
+        [Fact]
+        public async Task TaskPostedWithoutAssetId_TakesItFromItsLocation()
+        {
+            var client = _fixture.Client();
+            var pole = await client.TaskTypes.Get("PoleInspection").GetContentAsync();
+            var created = await client.Tasks.Create(pole.ConstructTask(new LocationResource { ObjectID = 901 })).GetContentAsync();
+            await client.Tasks.Delete(created).GetServiceResponseAsync();
+            Assert.Equal(901, created.EntityObjectID);
+        }
+
+        [Fact]
+        public async Task EOIDsOnlyTaskList_IsSentWhole()
+        {
+            var client = _fixture.Client();
+            var pole = await client.TaskTypes.Get("PoleInspection").GetContentAsync();
+            var current = new GetAllTaskOptions { Filter = TaskFilterType.Current, TaskTypeId = pole.ID };
+            var rows = (await client.Tasks.GetAll(current).GetContentAsync()).Count();
+            current.EOIDsOnly = true;
+            current.PageSize = 2;
+            var ids = await client.Tasks.GetAll(current).GetServiceResponseAsync();
+            Assert.True(rows > 2);
+            Assert.Equal(rows, (await ids.GetContentAsync()).Count());
+            Assert.Equal("", ids.Response.Headers.GetValues("X-NextPageLink").Single());
         }
 
         [Fact]
