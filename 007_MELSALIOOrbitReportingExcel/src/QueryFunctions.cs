@@ -14,7 +14,8 @@ namespace MELSALIO.Orbit.Reporting.Excel
 {
     /// <summary>
     /// The reports: each loads the task type by name, runs its query and writes one new worksheet,
-    /// a title row, a header row, then a row a task.
+    /// a title row, a header row, then a row a task. The date-range reports are given the start of
+    /// the range's last day as its end and move it forward a day, so that day's tasks are included.
     /// </summary>
     [ComVisible(true)]
     [Guid("2B7D5E91-4C3A-4F0E-8E6B-9A1D7C5F3E42")]
@@ -51,13 +52,13 @@ namespace MELSALIO.Orbit.Reporting.Excel
         public void CreateCompletedWithinReport(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange)
         {
             CreateReport(wb, QueryType.CompletedWithin, taskTypeName, decodeValidValues, dateRange,
-                         taskType => _client.Queries.CompletedWithin(startDate, endDate, taskType));
+                         taskType => _client.Queries.CompletedWithin(startDate, endDate.AddDays(1), taskType));
         }
 
         public void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, List<int> oids)
         {
             CreateReport(wb, QueryType.CompletedWithin, taskTypeName, decodeValidValues, dateRange,
-                         taskType => _client.Queries.CompletedWithin(startDate, endDate, taskType),
+                         taskType => _client.Queries.CompletedWithin(startDate, endDate.AddDays(1), taskType),
                          task => oids.Any(oid => oid == task.EntityObjectID));
         }
 
@@ -70,7 +71,7 @@ namespace MELSALIO.Orbit.Reporting.Excel
         public void CreateDueWithinReport(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, bool includeCompleted)
         {
             CreateReport(wb, QueryType.DueWithin, taskTypeName, decodeValidValues, dateRange,
-                         taskType => _client.Queries.DueWithin(startDate, endDate, taskType, includeCompleted));
+                         taskType => _client.Queries.DueWithin(startDate, endDate.AddDays(1), taskType, includeCompleted));
         }
 
         public void CreateCompletedWithinReportByEnvelope(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, IQueryEnvelope envelope)
@@ -80,7 +81,7 @@ namespace MELSALIO.Orbit.Reporting.Excel
                                                                      {
                                                                          TaskTypeId = taskType.ID,
                                                                          StartDate = startDate,
-                                                                         EndDate = endDate,
+                                                                         EndDate = endDate.AddDays(1),
                                                                          BoundingBox = new[] { envelope.XMin, envelope.YMin, envelope.XMax, envelope.YMax }
                                                                      }));
         }

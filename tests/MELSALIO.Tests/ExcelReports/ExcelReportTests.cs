@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Threading.Tasks;
 using MELSALIO.Geospatial.Services.Common.SDK.Exceptions;
 using MELSALIO.Orbit.Reporting.Excel;
+using MELSALIO.Orbit.Services;
+using MELSALIO.Orbit.TaskServices;
 using MELSALIO.Tests.TaskServices;
 using Microsoft.Office.Interop.Excel;
 using Xunit;
@@ -72,6 +75,21 @@ namespace MELSALIO.Tests.ExcelReports
             Assert.Equal(title, rows[0][0]);
             Assert.Equal(new object[] { "Asset ID", "Name", "Status", "Due Date", "Completion Date", "Owner", "Valve", "Result", "Turns", "Operable" }, rows[1]);
             Assert.Equal(assets, rows.Skip(2).Select(row => (long)row[0]).OrderBy(asset => asset));
+        }
+
+        [Fact]
+        public async Task CompletedWithinReport_IncludesTheRangesLastDay()
+        {
+            var client = _fixture.Client();
+            var task = (await client.TaskTypes.Get(Valve).GetContentAsync()).ConstructTask();
+            task.EntityObjectID = 205;
+            task.Status = Status.Completed;
+            var created = await client.Tasks.Create(task).GetContentAsync();
+            var thisWeek = QueryDateRange.ThisWeek.GetDateRange();
+
+            var rows = Report((q, wb) => q.CreateCompletedWithinReport(wb, Valve, true, thisWeek.Item1, thisWeek.Item2, "This Week"));
+            await client.Tasks.Delete(created).GetServiceResponseAsync();
+            Assert.Contains(rows.Skip(2), row => Equals(row[0], 205L));
         }
 
         [Fact]
