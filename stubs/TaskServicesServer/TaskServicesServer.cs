@@ -243,7 +243,7 @@ namespace TaskServicesStandIn
             }
 
             var all = tasks.OrderBy(t => t.CreatedDate).ThenBy(t => t.ID).ToList();
-            var whole = string.Equals(r["eoidsOnly"], "true", StringComparison.OrdinalIgnoreCase);
+            var whole = EOIDsOnly(r);
             var page = whole ? 1 : Math.Max(1, int.Parse(r["page"] ?? "1", CultureInfo.InvariantCulture));
             var pageSize = whole ? all.Count : int.Parse(r["pageSize"] ?? "50", CultureInfo.InvariantCulture);
             var reply = TaskList(r, all.Skip((page - 1) * pageSize).Take(pageSize));
@@ -318,9 +318,14 @@ namespace TaskServicesStandIn
         /// </summary>
         private Reply TaskList(Request r, IEnumerable<TaskResource> tasks)
         {
-            return string.Equals(r["eoidsOnly"], "true", StringComparison.OrdinalIgnoreCase)
+            return EOIDsOnly(r)
                 ? Reply.Json(tasks.Select(t => new { t.ID, t.EntityObjectID }))
                 : Reply.Json(tasks.Select(_task));
+        }
+
+        private static bool EOIDsOnly(Request r)
+        {
+            return string.Equals(r["eoidsOnly"], "true", StringComparison.OrdinalIgnoreCase);
         }
 
         private static DateTime Date(string value, DateTime absent)
