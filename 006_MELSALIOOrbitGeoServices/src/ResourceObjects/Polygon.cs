@@ -5,9 +5,9 @@ namespace MELSALIO.Orbit.GeoServices.ResourceObjects
     public class Polygon : Geometry
     {
         /// <summary>
-        /// Rings are held as a two-dimensional array of coordinates.
+        /// Each ring is an array of [x, y] coordinate pairs, so rings may differ in length.
         /// </summary>
         [JsonProperty("rings")]
-        public double[,] Rings { get; set; }
+        public double[][][] Rings { get; set; }
     }
 }

@@ -105,6 +105,16 @@ namespace MELSALIO.Tests.GeoServices
         }
 
         [Fact]
+        public void PolygonRingsOfCoordinatePairsReadAndWriteBack()
+        {
+            var json = "{\"rings\":[[[0.0,0.0],[0.0,1.0],[1.0,1.0],[0.0,0.0]],[[2.0,2.0],[2.0,3.0],[2.0,2.0]]]}";
+
+            var polygon = JObject.Parse(json).ToObject<Polygon>(Serializer);
+
+            Assert.Equal(json, Write(polygon).ToString(Formatting.None));
+        }
+
+        [Fact]
         public void RendererReadsItsSymbolThroughTheConverter()
         {
             var renderer = JObject.Parse(
