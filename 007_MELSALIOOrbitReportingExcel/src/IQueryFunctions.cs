@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
@@ -30,7 +29,7 @@ namespace MELSALIO.Orbit.Reporting.Excel
         /// <summary>
         /// Displays a report showing every asset with the date the specified action was last completed within the specified date range.
         /// </summary>
-        void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, List<int> oids);
+        void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, int[] oids);
 
         /// <summary>
         /// Displays a report showing every asset with the date the specified action was will next become due.

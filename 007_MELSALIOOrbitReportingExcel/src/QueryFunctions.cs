@@ -55,7 +55,7 @@ namespace MELSALIO.Orbit.Reporting.Excel
                          taskType => _client.Queries.CompletedWithin(startDate, endDate.AddDays(1), taskType));
         }
 
-        public void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, List<int> oids)
+        public void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, int[] oids)
         {
             CreateReport(wb, QueryType.CompletedWithin, taskTypeName, decodeValidValues, dateRange,
                          taskType => _client.Queries.CompletedWithin(startDate, endDate.AddDays(1), taskType),

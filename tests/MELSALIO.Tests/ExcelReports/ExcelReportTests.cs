@@ -53,7 +53,10 @@ namespace MELSALIO.Tests.ExcelReports
             yield return Case("Completed Within: Valve Exercise, Last Month",
                               (q, wb) => q.CreateCompletedWithinReport(wb, Valve, true, Today.AddDays(-30), Today, "Last Month"), 201, 202);
             yield return Case("Completed Within: Valve Exercise, Last Month",
-                              (q, wb) => q.CreateCompletedWithinReportByOid(wb, Valve, true, Today.AddDays(-30), Today, "Last Month", new List<int> { 202, 204 }), 202);
+                              (q, wb) => q.CreateCompletedWithinReportByOid(wb, Valve, true, Today.AddDays(-30), Today, "Last Month", new[] { 202, 204 }), 202);
+            // Late bound, as spreadsheet code calls it, with the ids as an array.
+            yield return Case("Completed Within: Valve Exercise, Last Month",
+                              (q, wb) => ((dynamic)q).CreateCompletedWithinReportByOid(wb, Valve, true, Today.AddDays(-30), Today, "Last Month", new[] { 202, 204 }), 202);
             // Valve 202 lies at -104.9925, 39.733; valve 201 at -104.995, 39.735, outside.
             yield return Case("Completed Within: Valve Exercise, Custom",
                               (q, wb) => q.CreateCompletedWithinReportByEnvelope(wb, Valve, true, Today.AddDays(-30), Today, "Custom",
