@@ -98,9 +98,10 @@ namespace MELSALIO.Geospatial.InternetStatus {
 			}
 
 			if (attempts > 0) {
-				var timerCallback = new TimerCallback(o => PollForConnection(attempts - 1, true));
-				// ReSharper disable once UnusedVariable
-				var timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+				// The callback holds the timer, so it is not collected before it fires.
+				Timer timer = null;
+				var timerCallback = new TimerCallback(o => { timer.Dispose(); PollForConnection(attempts - 1, true); });
+				timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
 			}
 		}
 
@@ -110,9 +111,10 @@ namespace MELSALIO.Geospatial.InternetStatus {
 				CheckForInternetConnection();
 
 				if (!ConnectivityStatus.HasFlag(ConnectivityStatus.ConnectedToInternet) && attempts > 0) {
-					var timerCallback = new TimerCallback(o => PollForInternetConnection(attempts - 1));
-					// ReSharper disable once UnusedVariable
-					var timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+					// The callback holds the timer, so it is not collected before it fires.
+					Timer timer = null;
+					var timerCallback = new TimerCallback(o => { timer.Dispose(); PollForInternetConnection(attempts - 1); });
+					timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
 				}
 			}
 		}
