@@ -23,6 +23,7 @@ namespace MELSALIO.Geospatial.InternetStatus {
 		private const double PollingDelayInSeconds = 3;
 
 		private readonly ILog _log;
+		private readonly object _statusLock = new object();
 		private ConnectivityStatus _connectivityStatus;
 		private bool _isOfflineOverrideSet;
 
@@ -33,14 +34,18 @@ namespace MELSALIO.Geospatial.InternetStatus {
 		public ConnectivityStatus ConnectivityStatus {
 			get => _connectivityStatus;
 			private set {
-				// Events fire only on a real change, ConnectivityChanged before PropertyChanged.
-				if (value == _connectivityStatus) {
-					return;
-				}
+				// Timers, network events and the override's re-check set the status on their own
+				// threads, one at a time.
+				lock (_statusLock) {
+					// Events fire only on a real change, ConnectivityChanged before PropertyChanged.
+					if (value == _connectivityStatus) {
+						return;
+					}
 
-				_connectivityStatus = value;
-				OnConnectivityChanged(new InternetStatusEventArgs(value));
-				OnPropertyChanged();
+					_connectivityStatus = value;
+					OnConnectivityChanged(new InternetStatusEventArgs(value));
+					OnPropertyChanged();
+				}
 			}
 		}
 
@@ -128,8 +133,10 @@ namespace MELSALIO.Geospatial.InternetStatus {
 			var connectedToInternet = snapshot.Any(network => network.IsConnectedToInternet);
 			if (connectedToInternet) {
 				// This only adds Internet and never clears it. Full recomputation happens in
-				// CheckForConnection.
-				ConnectivityStatus |= ConnectivityStatus.ConnectedToInternet;
+				// CheckForConnection. The lock keeps a status set meanwhile from being overwritten.
+				lock (_statusLock) {
+					ConnectivityStatus |= ConnectivityStatus.ConnectedToInternet;
+				}
 			}
 		}
 
