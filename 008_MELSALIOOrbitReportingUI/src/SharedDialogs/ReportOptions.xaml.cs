@@ -257,6 +257,9 @@ namespace MELSALIO.Orbit.Reporting.UI.SharedDialogs
             var taskTypeResources = await this.DownloadTaskTypes();
             if (taskTypeResources == null)
             {
+                // A failure after the dialog opened closes it with false, as ShowDialogIfAble gives
+                // when the failure came first.
+                this.Dispatcher.Invoke(new Action(() => { if (this.IsVisible) this.DialogResult = false; }));
                 return;
             }
 
@@ -289,17 +292,22 @@ namespace MELSALIO.Orbit.Reporting.UI.SharedDialogs
             }
             catch (DetailedHttpRequestException httpRequestException)
             {
-                // Any failure clears the flag. Only 401 and 403 are reported to the user; other
-                // failures are silent.
+                // Any failure clears the flag and is reported to the user; 401 and 403 as a
+                // user not authorized.
                 this._downloadTaskTypesSuccessful = false;
                 if (httpRequestException.StatusCode == System.Net.HttpStatusCode.Unauthorized || httpRequestException.StatusCode == System.Net.HttpStatusCode.Forbidden)
                 {
                     MessageBox.Show("Logged in user is not authorized to use the ArcFM Mobile tools.  Please login with a different user.");
                 }
+                else
+                {
+                    MessageBox.Show("Could not download the task types: " + httpRequestException.Message);
+                }
             }
-            catch
+            catch (Exception exception)
             {
                 this._downloadTaskTypesSuccessful = false;
+                MessageBox.Show("Could not download the task types: " + exception.Message);
             }
             // Null tells PopulateTaskTypes the download failed, which leaves the list empty and
             // nothing selected.
@@ -312,8 +320,8 @@ namespace MELSALIO.Orbit.Reporting.UI.SharedDialogs
         }
         public bool? ShowDialogIfAble()
         {
-            // The flag is read at call time, so only a download failure that has already happened
-            // keeps the dialog from opening. In that case false is returned without showing it.
+            // A download failure that has already happened keeps the dialog from opening, and false
+            // is returned without showing it; a later one closes the open dialog with false.
             return _downloadTaskTypesSuccessful ? this.ShowDialog() : false;
         }
 
