@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 using MELSALIO.Orbit.TaskServices;
@@ -27,7 +26,7 @@ namespace MELSALIO.Orbit.ExcelTools.Office2010.Utilities
         /// <summary>
         /// Restricts the completed-within report to the listed object IDs.
         /// </summary>
-        void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, List<int> oids);
+        void CreateCompletedWithinReportByOid(Workbook wb, string taskTypeName, bool decodeValidValues, DateTime startDate, DateTime endDate, string dateRange, int[] oids);
         void CreateNextDueReport(Workbook wb, string taskTypeName, bool decodeValidValues);
         /// <summary>
         /// includeCompleted decides whether already completed tasks appear in the due-within
