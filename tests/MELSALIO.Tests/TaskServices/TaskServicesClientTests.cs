@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using MELSALIO.Geospatial.Services.Common.SDK.Exceptions;
 using MELSALIO.Orbit.Services;
@@ -194,6 +195,18 @@ namespace MELSALIO.Tests.TaskServices
             }).GetContentAsync();
             Assert.NotEqual(Guid.Empty, hosted.ID);
             Assert.Equal("Condition", ((ConditionOperation)hosted.Condition).FieldName);
+        }
+
+        [Fact]
+        public async Task TilePackageDownload_CancelledWhileTheRequestIsOut_EndsCancelled()
+        {
+            var client = _fixture.Client();
+            var package = (await client.OrbitTilePackages.GetAll().GetContentAsync()).Single();
+            var cancel = new CancellationTokenSource();
+            var download = package.DownloadAsync(client.Client, () => new MemoryStream(), cancel.Token, null);
+            cancel.Cancel();
+            Assert.Same(download, await Task.WhenAny(download, Task.Delay(10000)));
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => download);
         }
 
         [Fact]

@@ -106,7 +106,7 @@ namespace MELSALIO.Orbit.Services.Operations
                     {
                         tcs.TrySetException(exc);
                     }
-            }, cancellationToken);
+            });
         }
 
         /// <summary>
