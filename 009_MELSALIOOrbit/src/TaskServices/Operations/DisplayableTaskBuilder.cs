@@ -102,7 +102,8 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                 }
             }
 
-            // The task type must come back non-null; it is dereferenced below with no check.
+            // A task type that neither the cache nor the server yields leaves the type display name
+            // unset, and the properties are copied through unchanged.
             TaskTypeResource taskType = _taskTypeCache.Get(task.TaskTypeID);
             // If cache returns null, try the server.
             if (taskType == null)
@@ -111,8 +112,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                 _taskTypeCache.Set(task.TaskTypeID, taskType, _taskTypePolicy);
             }
 
-            // Fails with a null reference if neither the cache nor the server yields a task type.
-            displayable.TaskType = taskType.DisplayName;
+            displayable.TaskType = taskType?.DisplayName;
 
             // Coerce enumerated types into their display string
             foreach (var property in task.Properties)
@@ -122,7 +122,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                 {
                     // Property names match regardless of case under the current culture, so
                     // results can differ between machines with different cultures.
-                    var propertyType = taskType.Properties.FirstOrDefault(p => SamePropertyName(p.Name, property.Key));
+                    var propertyType = taskType?.Properties.FirstOrDefault(p => SamePropertyName(p.Name, property.Key));
                     if (propertyType != null && propertyType.Type == PropertyType.ValidValues)
                     {
                         var valid = taskType.GetValidValueForTaskProperty(propertyType as ValidValuesTaskTypePropertyResource);
