@@ -61,7 +61,18 @@ namespace MELSALIO.Orbit.Services.Operations
                         response.Content.ReadAsStreamAsync()
                             .ContinueWithStandard(tcs, cancellationToken, inStream =>
                             {
-                                var outStream = WriteToStream(inStream, streamFactory, progress, cancellationToken, bufferSize);
+                                Stream outStream;
+                                try
+                                {
+                                    outStream = WriteToStream(inStream, streamFactory, progress, cancellationToken, bufferSize);
+                                }
+                                catch
+                                {
+                                    // A failed copy releases the response, its body stream and
+                                    // its connection.
+                                    response.Dispose();
+                                    throw;
+                                }
                                 // The response is handed to the caller undisposed, which is why
                                 // the caller must dispose the DownloadStreamResponse.
                                 tcs.TrySetResult(new DownloadStreamResponse
@@ -114,15 +125,21 @@ namespace MELSALIO.Orbit.Services.Operations
         /// </summary>
         private static Stream WriteToStream(Stream inStream, Func<Stream> outStreamFactory, IProgress<long> progress, CancellationToken cancellationToken, int bufferSize)
         {
-            using (var outStream = outStreamFactory())
+            var outStream = outStreamFactory();
+            try
             {
                 if (outStream != null)
                 {
                     inStream.CopyToWithProgress(outStream, bufferSize, cancellationToken, progress);
                 }
-                // The stream is disposed when the using block ends, so the caller receives it
-                // already closed; only a reference that is no longer readable reaches the caller.
+                // The stream reaches the caller open; disposing the DownloadStreamResponse closes
+                // it. Only a failed copy disposes it here.
                 return outStream;
+            }
+            catch
+            {
+                outStream?.Dispose();
+                throw;
             }
         }
     }
