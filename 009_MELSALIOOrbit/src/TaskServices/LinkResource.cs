@@ -37,8 +37,8 @@ namespace MELSALIO.Orbit.TaskServices
         /// <filterpriority>2</filterpriority>
         public bool Equals(LinkResource other)
         {
-            // String comparison here is ordinal and case-sensitive.
-            return Rel == other.Rel && HRef == other.HRef && Verb == other.Verb;
+            // String comparison here is ordinal and case-sensitive; a null link is never equal.
+            return other != null && Rel == other.Rel && HRef == other.HRef && Verb == other.Verb;
         }
 
         /// <summary>
@@ -68,9 +68,10 @@ namespace MELSALIO.Orbit.TaskServices
         {
             unchecked
             {
-                // Hashes HRef alone. Links equal in all three fields share an HRef, so they share
-                // a hash; links that differ only by Rel or Verb land in the same bucket.
-                return HRef.GetHashCode();
+                // Hashes HRef alone (0 when it is not set). Links equal in all three fields share
+                // an HRef, so they share a hash; links that differ only by Rel or Verb land in the
+                // same bucket.
+                return HRef == null ? 0 : HRef.GetHashCode();
             }
         }
     }

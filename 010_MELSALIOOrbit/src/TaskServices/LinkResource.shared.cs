@@ -25,8 +25,8 @@ namespace MELSALIO.Orbit.TaskServices
 
 		public bool Equals(LinkResource other)
 		{
-			// Throws when other is null, unlike Equals(object).
-			return Rel == other.Rel && HRef == other.HRef && Verb == other.Verb;
+			// A null link is never equal, as in Equals(object).
+			return other != null && Rel == other.Rel && HRef == other.HRef && Verb == other.Verb;
 		}
 
 		public override bool Equals(object obj)
@@ -41,8 +41,8 @@ namespace MELSALIO.Orbit.TaskServices
 		public override int GetHashCode()
 		{
 			// Hashes HRef only, so links that differ only in Rel or Verb share a bucket; a null
-			// HRef throws when the link is added to a HashSet.
-			return HRef.GetHashCode();
+			// HRef hashes to 0.
+			return HRef?.GetHashCode() ?? 0;
 		}
 	}
 }
