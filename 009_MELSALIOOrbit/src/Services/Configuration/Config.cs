@@ -50,7 +50,7 @@ namespace MELSALIO.Orbit.Services.Configuration
                 {
                     try
                     {
-                        using (var fs = new FileStream(workingFile, FileMode.Open))
+                        using (var fs = new FileStream(workingFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             // Default reader quotas apply, so a config file that exceeds them
                             // fails to read and the defaults are used.
