@@ -80,7 +80,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
 			request.Headers.Add(HttpRequestHeader.Authorization, token);
 			TimeSpan? timeout = client.Configuration.Timeout;
 			if (timeout.HasValue)
-				request.Timeout = (int)timeout.Value.TotalSeconds * 1000;
+				request.Timeout = (int)timeout.Value.TotalMilliseconds;
 
 			if (serviceRequest.Resource != null)
 			{
@@ -107,9 +107,9 @@ namespace MELSALIO.Orbit.TaskServices.Operations
 			}
 			catch (Exception)
 			{
-				// Any other failure yields a response built from null, and the request is aborted.
-				response = new SynchronousServiceResponse<T>(null);
+				// Any other failure aborts the request and reaches the caller as it is.
 				request.Abort();
+				throw;
 			}
 			return response;
 		}
