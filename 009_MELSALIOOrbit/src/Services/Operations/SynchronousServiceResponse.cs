@@ -53,7 +53,10 @@ namespace MELSALIO.Orbit.Services.Operations
             if (response.StatusCode < HttpStatusCode.OK || (int)response.StatusCode > 299)
             {
                 if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
+                {
+                    response.Dispose();
                     throw new DetailedHttpRequestException(swaggerHttpResponseMessage);
+                }
             }
 
             try
