@@ -65,7 +65,16 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                         // Reading headers only lets the body be copied straight into the stream
                         // rather than buffered in memory first.
                         var response = await Client.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead).ConfigureAwait(false);
-                        await response.Content.CopyToAsync(stream).ConfigureAwait(false);
+                        try
+                        {
+                            await response.Content.CopyToAsync(stream).ConfigureAwait(false);
+                        }
+                        catch
+                        {
+                            // A failed copy releases the response and its connection.
+                            response.Dispose();
+                            throw;
+                        }
 
                         return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = fileCopy };
                     }

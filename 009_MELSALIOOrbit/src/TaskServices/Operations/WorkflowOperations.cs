@@ -53,7 +53,16 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                             // body is streamed into the target and never buffered in full. The
                             // status code is not checked.
                             var response = await Client.SendAsync(httpRequest, HttpCompletionOption.ResponseHeadersRead).ConfigureAwait(false);
-                            await response.Content.CopyToAsync(stream).ConfigureAwait(false);
+                            try
+                            {
+                                await response.Content.CopyToAsync(stream).ConfigureAwait(false);
+                            }
+                            catch
+                            {
+                                // A failed copy releases the response and its connection.
+                                response.Dispose();
+                                throw;
+                            }
                             return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = fileCopy };
                         }
                         else
