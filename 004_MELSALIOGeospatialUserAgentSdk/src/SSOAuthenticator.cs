@@ -147,12 +147,12 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk
 
         public Task LoginAsync(nint windowHandle)
         {
-            return RetryIfFail(async () => { await _serviceProxy.LoginAsync(_session, windowHandle); return true; });
+            return RetryIfFail(async () => { await _serviceProxy.LoginAsync(_session, windowHandle); return true; }, true);
         }
 
         public Task LogoutAsync()
         {
-            return RetryIfFail(async () => { await _serviceProxy.LogoutAsync(_session); return true; });
+            return RetryIfFail(async () => { await _serviceProxy.LogoutAsync(_session); return true; }, true);
         }
 
         public string GetToken(string serviceName)
@@ -233,7 +233,7 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk
         {
         }
 
-        private async Task<T> RetryIfFail<T>(Func<Task<T>> action)
+        private async Task<T> RetryIfFail<T>(Func<Task<T>> action, bool retry)
         {
             T result;
 
@@ -245,10 +245,10 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk
             {
                 throw new LoginCancelledException();
             }
-            catch (CommunicationException)
+            catch (CommunicationException) when (retry)
             {
                 EstablishChannel();
-                result = await RetryIfFail(action);
+                result = await RetryIfFail(action, false);
             }
             return result;
         }
