@@ -77,6 +77,8 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk
             {
                 try
                 {
+                    // The channel this one replaces, failed or stale, is let go.
+                    (_serviceProxy as ICommunicationObject)?.Abort();
                     _serviceProxy = DuplexChannelFactory<ISSOAuthenticatorContract>.CreateChannel(
                         _callbacks,
                         new NetNamedPipeBinding()
