@@ -22,7 +22,8 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk.Extensions
                 throw new ArgumentNullException(nameof(uri));
             }
 
-            var originalPath = uri.AbsolutePath;
+            // Unescaped, as the segments are, so that the whole is escaped once below.
+            var originalPath = Uri.UnescapeDataString(uri.AbsolutePath);
 
             // A single trailing slash is dropped so joining with "/" does not produce a doubled
             // separator; a root path "/" becomes empty.
@@ -32,8 +33,8 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk.Extensions
             }
 
             // Strings are trimmed of slashes at both ends; other objects are used via ToString
-            // untrimmed, and a null segment throws here.
-            var paths = new[] { originalPath }.Concat(pathSegments).Select(x => (x as string)?.Trim('/') ?? x.ToString());
+            // untrimmed, and a null segment throws here. Empty ones (a root path) are left out.
+            var paths = new[] { originalPath }.Concat(pathSegments).Select(x => (x as string)?.Trim('/') ?? x.ToString()).Where(x => x.Length > 0);
 
             var combinedPath = string.Join("/", paths);
 
