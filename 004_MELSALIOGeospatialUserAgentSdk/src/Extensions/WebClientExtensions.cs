@@ -22,10 +22,13 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk.Extensions
 
             var tcs = new TaskCompletionSource<bool>();
 
-            // The handler is never removed, so reusing one WebClient for several downloads leaves
-            // every earlier handler attached and completing its own source.
-            web.DownloadFileCompleted += (object sender, AsyncCompletedEventArgs e) =>
+            // The handler detaches itself, so a WebClient reused for several downloads completes
+            // each download's own source once.
+            AsyncCompletedEventHandler handler = null;
+            handler = (object sender, AsyncCompletedEventArgs e) =>
             {
+                web.DownloadFileCompleted -= handler;
+
                 // An error takes precedence over cancellation; TrySet calls keep a second
                 // completion from throwing.
                 if (e.Error != null)
@@ -43,6 +46,7 @@ namespace MELSALIO.Geospatial.UserAgent.Sdk.Extensions
                     tcs.TrySetResult(true);
                 }
             };
+            web.DownloadFileCompleted += handler;
 
             web.DownloadFileAsync(url, filename);
 
