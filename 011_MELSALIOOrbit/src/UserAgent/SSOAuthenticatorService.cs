@@ -92,7 +92,13 @@ namespace MELSALIO.Orbit.UserAgent
         private void _backingAuthenticator_LoginStatusChanged(LoginStates currentLoginState)
         {
             var collection = new List<ISSOAuthenticatorCallback>();
-            foreach (var callback in _loginStateChangeCallbackList)
+            // Callers register on the service's threads: the list is read and changed under its lock.
+            List<ISSOAuthenticatorCallback> callbacks;
+            lock (_loginStateChangeCallbackList)
+            {
+                callbacks = new List<ISSOAuthenticatorCallback>(_loginStateChangeCallbackList);
+            }
+            foreach (var callback in callbacks)
             {
                 try
                 {
@@ -105,9 +111,12 @@ namespace MELSALIO.Orbit.UserAgent
                 }
             }
 
-            foreach (var callback in collection)
+            lock (_loginStateChangeCallbackList)
             {
-                _loginStateChangeCallbackList.Remove(callback);
+                foreach (var callback in collection)
+                {
+                    _loginStateChangeCallbackList.Remove(callback);
+                }
             }
         }
 
@@ -117,9 +126,12 @@ namespace MELSALIO.Orbit.UserAgent
         public LoginSession CreateSession(LoginRequirements requirements)
         {
             var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
-            if ((callback != null) && (!_loginStateChangeCallbackList.Contains(callback)))
+            lock (_loginStateChangeCallbackList)
             {
-                _loginStateChangeCallbackList.Add(callback);
+                if ((callback != null) && (!_loginStateChangeCallbackList.Contains(callback)))
+                {
+                    _loginStateChangeCallbackList.Add(callback);
+                }
             }
             AddRegisteredCallback();
             var session = new LoginSession(Guid.NewGuid().ToString());
@@ -207,15 +219,21 @@ namespace MELSALIO.Orbit.UserAgent
         public void DeRegister()
         {
             var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
-            _registeredCallbacksToRemove.Add(callback);
+            lock (_registeredCallbacks)
+            {
+                _registeredCallbacksToRemove.Add(callback);
+            }
         }
 
         private void AddRegisteredCallback()
         {
             var callback = OperationContext.Current.GetCallbackChannel<ISSOAuthenticatorCallback>();
-            if (callback != null && !_registeredCallbacks.Contains(callback))
+            lock (_registeredCallbacks)
             {
-                _registeredCallbacks.Add(callback);
+                if (callback != null && !_registeredCallbacks.Contains(callback))
+                {
+                    _registeredCallbacks.Add(callback);
+                }
             }
         }
 
@@ -226,14 +244,21 @@ namespace MELSALIO.Orbit.UserAgent
             {
                 timer.Dispose();
 
-                // Remove any callbacks that have been scheduled to be removed
-                while (_registeredCallbacksToRemove.Count > 0)
+                // Callers register and deregister on the service's threads: the lists are changed
+                // and read under their lock, and the pings go to a copy.
+                List<ISSOAuthenticatorCallback> registered;
+                lock (_registeredCallbacks)
                 {
-                    _registeredCallbacks.Remove(_registeredCallbacksToRemove[0]);
-                    _registeredCallbacksToRemove.RemoveAt(0);
+                    // Remove any callbacks that have been scheduled to be removed
+                    while (_registeredCallbacksToRemove.Count > 0)
+                    {
+                        _registeredCallbacks.Remove(_registeredCallbacksToRemove[0]);
+                        _registeredCallbacksToRemove.RemoveAt(0);
+                    }
+                    registered = new List<ISSOAuthenticatorCallback>(_registeredCallbacks);
                 }
                 var collection = new List<ISSOAuthenticatorCallback>();
-                foreach (var callback in _registeredCallbacks)
+                foreach (var callback in registered)
                 {
                     try
                     {
@@ -253,9 +278,12 @@ namespace MELSALIO.Orbit.UserAgent
                     }
                 }
 
-                foreach (var callback in collection)
+                lock (_registeredCallbacks)
                 {
-                    _registeredCallbacks.Remove(callback);
+                    foreach (var callback in collection)
+                    {
+                        _registeredCallbacks.Remove(callback);
+                    }
                 }
                 PingRegisteredCallbacks();
             }, null, 1000, -1);

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using System.Threading.Tasks;
 using Akavache.Sqlite3;
 using MELSALIO.Geospatial.Desktop.Auth;
@@ -92,10 +96,55 @@ namespace MELSALIO.Tests.UserAgent
             Assert.Null(live.LoggedInUserJsonString(session));
         }
 
+        /// <summary>
+        /// Callers register on the service's threads while the pings (timer) and the state changes
+        /// (the sign-in's events) go out to those already there.
+        /// </summary>
+        [Fact]
+        public void A_caller_registering_while_the_pings_go_out_is_pinged_next()
+        {
+            var slow = new Slow();
+            var registered = (ObservableCollection<ISSOAuthenticatorCallback>)typeof(SSOAuthenticatorService)
+                .GetField("_registeredCallbacks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_service);
+            lock (registered)
+            {
+                registered.Add(slow);
+            }
+            Assert.True(slow.Entered.Wait(TimeSpan.FromSeconds(10)));
+
+            var callbacks = new Callbacks();
+            Connect(callbacks).CreateSession(new LoginRequirements());
+            slow.Leave.Set();
+
+            Assert.True(callbacks.Pinged.Wait(TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
+        public async Task A_caller_registering_while_a_state_change_goes_out_does_not_break_it()
+        {
+            var slow = new Slow();
+            var callbacks = (List<ISSOAuthenticatorCallback>)typeof(SSOAuthenticatorService)
+                .GetField("_loginStateChangeCallbackList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_service);
+            lock (callbacks)
+            {
+                callbacks.Add(slow);
+            }
+            var logout = Task.Run(() => _authManager.LogoutAsync());
+            Assert.True(slow.Entered.Wait(TimeSpan.FromSeconds(10)));
+
+            Connect(new Callbacks()).CreateSession(new LoginRequirements());
+            slow.Leave.Set();
+
+            await logout;
+            Assert.Equal(LoginStates.LoggedOut, slow.State);
+        }
+
         [CallbackBehavior(ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
         private class Callbacks : ISSOAuthenticatorCallback
         {
             public BlockingCollection<LoginStates> States { get; } = new BlockingCollection<LoginStates>();
+
+            public ManualResetEventSlim Pinged { get; } = new ManualResetEventSlim();
 
             public void LoginStatusChanged(LoginStates currentLoginState)
             {
@@ -104,6 +153,34 @@ namespace MELSALIO.Tests.UserAgent
 
             public void Ping()
             {
+                Pinged.Set();
+            }
+        }
+
+        /// <summary>
+        /// A caller in this process that holds the service's ping or state change until let go.
+        /// </summary>
+        private class Slow : ISSOAuthenticatorCallback
+        {
+            public ManualResetEventSlim Entered { get; } = new ManualResetEventSlim();
+            public ManualResetEventSlim Leave { get; } = new ManualResetEventSlim();
+            public LoginStates? State { get; private set; }
+
+            public void LoginStatusChanged(LoginStates currentLoginState)
+            {
+                State = currentLoginState;
+                Hold();
+            }
+
+            public void Ping()
+            {
+                Hold();
+            }
+
+            private void Hold()
+            {
+                Entered.Set();
+                Leave.Wait(TimeSpan.FromSeconds(30));
             }
         }
     }
