@@ -184,6 +184,7 @@ namespace MELSALIO.Orbit.UserAgent
             catch (Exception e)
             {
                 Log.Fatal(e);
+                throw;
             }
             return Task.FromResult(0);
         }
