@@ -47,6 +47,7 @@ namespace MELSALIO.Orbit.UserAgent
             catch (Exception e)
             {
                 Log.Fatal("Failed to create sso authenticator " + e);
+                throw;
             }
 
             Log.Debug("Ready to start Named Pipe");
@@ -73,6 +74,7 @@ namespace MELSALIO.Orbit.UserAgent
             catch (Exception e)
             {
                 Log.Fatal(e);
+                throw;
             }
         }
 
