@@ -167,7 +167,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
 
         /// <summary>
         /// Login must succeed before anything else. A cancelled login ends silently, while other
-        /// errors are logged and rethrown.
+        /// errors are logged.
         /// </summary>
         public override async void OnClick()
         {
@@ -281,8 +281,8 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
             catch (LoginCancelledException) { }
             catch(Exception ex)
             {
+                // Not rethrown: OnClick is async void, so the exception would reach the host unhandled.
                 Log.Error($"Failed to use the [{Name}] tool", ex);
-                throw;
             }
         }
 

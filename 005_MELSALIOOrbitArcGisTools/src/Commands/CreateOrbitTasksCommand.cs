@@ -97,10 +97,9 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
             }
             catch ( Exception ex )
             {
+                // Logged, not rethrown: OnClick is async void, so a rethrown exception would reach
+                // the host unhandled.
                 Log.Error( $@"Failed to use the [{Name}] tool", ex );
-                // Rethrown after logging. Because OnClick is async void, the exception surfaces on
-                // the calling synchronization context.
-                throw;
             }
             finally
             {
