@@ -243,17 +243,17 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
                 // The workbook is fetched first because it creates Excel when needed, so the
                 // add-in lookup then searches that same instance.
                 var workbook = GetExcelWorkbook();
-                var addIn = GetOrbitAddIn().Object;
+                var addIn = GetOrbitAddIn()?.Object;
 
-                // Retries once with a new Excel instance. The old references are dropped without
-                // Quit.
+                // Retries once with a new Excel instance when the add-in is missing or the lookup
+                // failed. The old references are dropped without Quit.
                 if ( addIn == null )
                 {
                     // Excel add-in not loaded. Reset application and try getting again
                     _xlApp = null;
                     _workbook = null;
                     workbook = GetExcelWorkbook();
-                    addIn = GetOrbitAddIn().Object;
+                    addIn = GetOrbitAddIn()?.Object;
                 }
 
 
