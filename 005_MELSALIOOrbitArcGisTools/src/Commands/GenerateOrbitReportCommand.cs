@@ -344,11 +344,26 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
 
         private Excel.Workbook GetExcelWorkbook()
         {
+            if ( _workbook != null )
+            {
+                try
+                {
+                    // Throws once the user has closed the workbook or quit Excel; both references
+                    // are then dropped, so a new Excel and workbook are made below.
+                    _ = _workbook.Worksheets;
+                }
+                catch ( COMException )
+                {
+                    _xlApp = null;
+                    _workbook = null;
+                }
+            }
+
             if ( _workbook == null )
             {
                 var xlApp = GetExcelApplication();
                 // One blank single-worksheet workbook is created and reused by every later report
-                // until reset. Excel is shown only when the workbook is created.
+                // until reset or closed. Excel is shown only when the workbook is created.
                 _workbook = xlApp.Workbooks.Add( Excel.XlWBATemplate.xlWBATWorksheet );
                 ShowExcelApplication();
             }
