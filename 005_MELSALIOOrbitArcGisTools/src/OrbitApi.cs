@@ -45,7 +45,7 @@ namespace MELSALIO.Orbit.ArcGisTools
 
         /// <summary>
         /// Waits for the sign-in while the message loop keeps running, so the sign-in can finish on
-        /// this thread; a failed or cancelled sign-in is not thrown here.
+        /// this thread; a failed or cancelled sign-in is thrown here.
         /// </summary>
         public void EnsureLoggedInSynchronously() => AsyncTaskBridge.WaitWithDoEvents(() => _authManager.EnsureLoggedIn());
 

@@ -40,13 +40,14 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
             Log.Debug(".ctor()");
             // The task service is created lazily, so constructing the factory never logs in; the
             // first OpenWorkspace of a valid workspace blocks until the login completes, and later
-            // opens reuse the same client.
+            // opens reuse the same client. A failed login is not kept: the next open tries again.
             _taskServices = new Lazy<TaskServicesClient>(
                 () =>
                 {
                     OrbitApi.Global.EnsureLoggedInSynchronously();
                     return OrbitApi.Global.SynchronousTaskServices;
-                });
+                },
+                LazyThreadSafetyMode.PublicationOnly);
         }
 
         #region IPlugInWorkspaceFactoryHelper Members

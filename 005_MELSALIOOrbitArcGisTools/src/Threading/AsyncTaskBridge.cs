@@ -24,7 +24,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Threading
         }
 
         /// <summary>
-        /// Same as above, but the task's failure is never observed here.
+        /// Same as above, without a result; a failure is rethrown as it is, not wrapped.
         /// </summary>
         public static void WaitWithDoEvents( [InstantHandle] Func<Task> f )
         {
@@ -33,6 +33,8 @@ namespace MELSALIO.Orbit.ArcGisTools.Threading
             {
                 Application.DoEvents();
             }
+
+            task.GetAwaiter().GetResult();
         }
     }
 }

@@ -14,6 +14,7 @@ using MELSALIO.Orbit.ArcGisTools;
 using MELSALIO.Orbit.ArcGisTools.AppExtension;
 using MELSALIO.Orbit.ArcGisTools.ArcObjectsHelpers;
 using MELSALIO.Orbit.ArcGisTools.Authentication;
+using MELSALIO.Orbit.ArcGisTools.PluginWksp;
 using MELSALIO.Orbit.ArcGisTools.TaskEditor;
 using MELSALIO.Orbit.TaskServices;
 using Newtonsoft.Json;
@@ -71,6 +72,29 @@ namespace MELSALIO.Tests.ArcMap
         {
             Assert.True(OrbitApi.TryAction(() => { }, this));
             Assert.False(OrbitApi.TryAction(() => throw new InvalidOperationException("down"), this));
+        }
+
+        [Fact]
+        public void PlugInWorkspace_AFailedSignInFailsTheOpen_TheNextOpenSignsInAgain()
+        {
+            var application = new ApplicationClass();
+            IExtension extension = new OrbitAppExtension();
+            object initializationData = application;
+            extension.Startup(ref initializationData);
+            try
+            {
+                // The user agent beside the add-in can't be reached here, so each sign-in fails.
+                var factory = new TaskWorkspaceFactory();
+                var folder = AppDomain.CurrentDomain.BaseDirectory;
+
+                var first = Assert.ThrowsAny<Exception>(() => factory.OpenWorkspace(folder));
+                var second = Assert.ThrowsAny<Exception>(() => factory.OpenWorkspace(folder));
+                Assert.NotSame(first, second);
+            }
+            finally
+            {
+                extension.Shutdown();
+            }
         }
 
         private static RedlineGraphic Graphic(string symbol, string geometry) => new RedlineGraphic
