@@ -92,9 +92,12 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             return isCompositeSymbol;
         }
 
+        /// <summary>
+        /// A null symbol, geometry or attributes stays null.
+        /// </summary>
         private JObject Clone(JObject jo)
         {
-            return jo.DeepClone() as JObject;
+            return jo?.DeepClone() as JObject;
         }
 
         private RedlineGraphic Clone(RedlineGraphic graphic)

@@ -148,5 +148,18 @@ namespace MELSALIO.Tests.ArcMap
             RedlineContainer.Cleanup(map);
             Assert.Throws<COMException>(() => ((ICompositeGraphicsLayer)map.BasicGraphicsLayer).FindLayer(RedlinesLayer));
         }
+
+        [Fact]
+        public void Redline_AGraphicWithoutSymbolIsSkipped_TheOthersAreDrawn()
+        {
+            var map = new MapClass();
+            var redline = new RedlineResource();
+            redline.Graphics.Add(new RedlineGraphic { Geometry = JObject.Parse("{'x':1,'y':2}"), Attributes = new JObject { ["Orbit_GraphicID"] = 2 } });
+            redline.Graphics.Add(Graphic("{'type':'esriSLS','style':'esriSLSSolid','color':[0,0,0,255],'width':1}", "{'paths':[[[0,0],[1,1]]]}"));
+
+            new RedlineContainer(() => map).Add(redline);
+
+            Assert.Equal(new[] { "LineElement" }, Elements(map).Select(e => e.GetType().Name));
+        }
     }
 }
