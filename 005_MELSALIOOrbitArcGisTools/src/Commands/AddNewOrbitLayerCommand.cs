@@ -134,8 +134,8 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
         private IWorkspaceFactory WorkspaceFactory => _workspaceFactory ?? (_workspaceFactory = CreatePlugInWorkspaceFactory());
 
         /// <summary>
-        /// Returns null when the plug-in workspace cannot be opened, because all errors are
-        /// swallowed.
+        /// Throws when the plug-in workspace cannot be opened, saying whether its factory is
+        /// missing or the open failed (with that failure as the inner exception).
         /// </summary>
         private IFeatureWorkspace OpenPluginWorkspace()
         {
@@ -144,8 +144,11 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
             {
                 workspace = WorkspaceFactory.OpenFromFile("taskservices.orbit", 0) as IFeatureWorkspace;
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                throw new InvalidOperationException(_workspaceFactory == null
+                                                        ? "The plug-in workspace factory esriGeoDatabase.SEOrbitWorkspaceFactory could not be created."
+                                                        : "The plug-in workspace taskservices.orbit could not be opened.", ex);
             }
 
             return workspace;
