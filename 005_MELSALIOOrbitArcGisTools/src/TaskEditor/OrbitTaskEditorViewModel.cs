@@ -212,10 +212,19 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             {
                 if (task?.TaskResource != null)
                 {
-                    // The status is changed on the shared resource before the update call, so it
-                    // stays Completed locally even if the update fails.
+                    // The status is changed on the shared resource for the update call, and put
+                    // back if the update fails, so it stays as the server has it.
+                    var status = task.TaskResource.Status;
                     task.TaskResource.Status = Status.Completed;
-                    await _taskServices.Tasks.Update(task.TaskResource).GetServiceResponseAsync();
+                    try
+                    {
+                        await _taskServices.Tasks.Update(task.TaskResource).GetServiceResponseAsync();
+                    }
+                    catch
+                    {
+                        task.TaskResource.Status = status;
+                        throw;
+                    }
                     // The task is removed from the results only after the server update returns
                     // without throwing.
                     SearchResults.Remove(task);
@@ -228,9 +237,9 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             }
             catch (Exception exc)
             {
-                // Errors are caught here, so Complete.ThrownExceptions never sees them and the
-                // status bar is not updated.
+                // Logged and thrown on, so Complete.ThrownExceptions shows it on the status bar.
                 Log.Error("CompleteTask Error", exc);
+                throw;
             }
         }
 
