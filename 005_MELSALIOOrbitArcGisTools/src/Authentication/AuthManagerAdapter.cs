@@ -71,6 +71,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Authentication
                     break;
                 case LoginStates.LoggedOut:
                     _isLoggedIn = false;
+                    _loggedInUser = null;
                     _statusBar.Message( "Signed out" );
                     LoggedOut?.Invoke( this, new UserEventArgs( null ) );
                     break;
