@@ -210,8 +210,8 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
 				}
 			}
 
-			// The returned value becomes the row's object id.
-			return (int) task.EntityObjectID;
+			// The returned value becomes the row's object id; -1 when there is no current task.
+			return task != null ? (int) task.EntityObjectID : -1;
 		}
 		#endregion
 
