@@ -57,7 +57,7 @@ namespace MELSALIO.Orbit.ArcGisTools.ValueConverters
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      return new NotSupportedException();
+      throw new NotSupportedException();
     }
   }
 }
