@@ -11,8 +11,8 @@ namespace MELSALIO.Orbit.ArcGisTools.Threading
     public class WrongThreadException : COMException
     {
         /// <summary>
-        /// The RPC_E_WRONG_THREAD HRESULT; only the message-and-inner constructor assigns it, so
-        /// the other constructors keep the base COMException HResult.
+        /// The RPC_E_WRONG_THREAD HRESULT, which every constructor but the serialization one
+        /// assigns.
         /// </summary>
         private const int RPC_E_WRONG_THREAD = unchecked((int) 0x8001010E);
 
@@ -20,7 +20,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Threading
         {
         }
 
-        public WrongThreadException(string message) : base(message)
+        public WrongThreadException(string message) : base(message, RPC_E_WRONG_THREAD)
         {
         }
 
