@@ -83,14 +83,16 @@ namespace MELSALIO.Orbit.ArcGisTools.Provider
                 mapUrl += "/";
             }
 
-            var wc = new WebClient();
-            wc.BaseAddress = mapUrl;
-            // For example, layer 3 gives "3?f=json".
-            string requestUri = string.Format("{0:d}?f=json", layerId);
+            using (var wc = new WebClient())
+            {
+                wc.BaseAddress = mapUrl;
+                // For example, layer 3 gives "3?f=json".
+                string requestUri = string.Format("{0:d}?f=json", layerId);
 
-            JObject jo = JObject.Parse(wc.DownloadString(requestUri));
-            ThrowIfAgsErrorResponse(jo, mapUrl);
-            return jo["name"].Value<string>();
+                JObject jo = JObject.Parse(wc.DownloadString(requestUri));
+                ThrowIfAgsErrorResponse(jo, mapUrl);
+                return jo["name"].Value<string>();
+            }
         }
 
         /// <summary>

@@ -459,12 +459,15 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             result.Angle = ToArcObjectsAngle(symbol.Angle);
             result.Size = symbol.Size;
             // The font em size matches the marker size in points, so the glyph scales with Size.
-            var font = new System.Drawing.Font(
+            // The OLE font is a copy, so the .NET font is disposed once converted.
+            using (var font = new System.Drawing.Font(
                 familyName: "ESRI Default Marker",
                 emSize: (float)symbol.Size,
                 style: System.Drawing.FontStyle.Regular,
-                unit: System.Drawing.GraphicsUnit.Point);
-            result.Font = ESRI.ArcGIS.ADF.COMSupport.OLE.GetIFontDispFromFont(font) as stdole.IFontDisp;
+                unit: System.Drawing.GraphicsUnit.Point))
+            {
+                result.Font = ESRI.ArcGIS.ADF.COMSupport.OLE.GetIFontDispFromFont(font) as stdole.IFontDisp;
+            }
 
             // http://help.arcgis.com/en/sdk/10.0/builds/NET/Content/d80jl848%28v%3dvs.100%29.htm
             var symbolIndex =
@@ -537,13 +540,18 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
         {
             System.Drawing.Bitmap bitmap;
             using (var stream = new MemoryStream(Convert.FromBase64String(FixBase64ForImage(symbol.ImageData))))
+            using (var image = System.Drawing.Image.FromStream(stream))
             {
                 // The image is copied into a new Bitmap before the stream is disposed. An Image
                 // read from a stream needs that stream to stay open for its whole lifetime.
-                bitmap = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(stream));
+                bitmap = new System.Drawing.Bitmap(image);
             }
             
-            return (stdole.IPictureDisp)ESRI.ArcGIS.ADF.COMSupport.OLE.GetIPictureDispFromBitmap(bitmap);
+            // The OLE picture is a copy, so the bitmap is disposed once converted.
+            using (bitmap)
+            {
+                return (stdole.IPictureDisp)ESRI.ArcGIS.ADF.COMSupport.OLE.GetIPictureDispFromBitmap(bitmap);
+            }
         }
 
         private static stdole.IFontDisp ToArcObjectsFont(GeoServices.ResourceObjects.Symbols.SymbolFont symbolFont)
@@ -555,12 +563,15 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
                     style = System.Drawing.FontStyle.Italic;
                 }
 
-            return ESRI.ArcGIS.ADF.COMSupport.OLE.GetIFontDispFromFont(
-                new System.Drawing.Font(
+            // The OLE font is a copy, so the .NET font is disposed once converted.
+            using (var font = new System.Drawing.Font(
                     familyName: symbolFont.Family,
                     emSize: (float)symbolFont.Size,
                     style: style,
-                    unit: System.Drawing.GraphicsUnit.Point)) as stdole.IFontDisp;
+                    unit: System.Drawing.GraphicsUnit.Point))
+            {
+                return ESRI.ArcGIS.ADF.COMSupport.OLE.GetIFontDispFromFont(font) as stdole.IFontDisp;
+            }
         }
 
         private static IGeometry ToArcObjectsGeometry(JObject geometryJson)
