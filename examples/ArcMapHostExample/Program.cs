@@ -41,10 +41,10 @@ namespace ArcMapHostExample
 
             // ArcMap makes this factory (esriGeoDatabase.SEOrbitWorkspaceFactory) from the registered helper.
             var factory = new PlugInWorkspaceFactoryClass(new TaskWorkspaceFactory());
-            var workspace = factory.OpenFromFile("taskservices.orbit", application.hWnd);
-            Console.WriteLine("Workspace: {0}", workspace.PathName);
             try
             {
+                var workspace = factory.OpenFromFile("taskservices.orbit", application.hWnd);
+                Console.WriteLine("Workspace: {0}", workspace.PathName);
                 var dataset = (IFeatureClassContainer)((IFeatureWorkspace)workspace).OpenFeatureDataset(taskTypeName);
                 for (var i = 0; i < dataset.ClassCount; i++)
                 {
@@ -64,6 +64,11 @@ namespace ArcMapHostExample
             catch (COMException e)
             {
                 Console.WriteLine("No dataset {0}: {1}", taskTypeName, e.Message);
+            }
+            catch (Exception e)
+            {
+                // ArcMap reports a workspace that fails to open, e.g. when the add-in's sign-in fails.
+                Console.WriteLine("The workspace didn't open: {0}", e.Message);
             }
 
             var about = new AboutOrbitCommand();
