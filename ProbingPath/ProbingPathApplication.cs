@@ -15,7 +15,7 @@ namespace ProbingPath
         public const int FailureExitCode = 1;
 
         private readonly ProbingPathOptions _options = new ProbingPathOptions();
-        private EventLogManager mgr = new EventLogManager();
+        private EventLogManager _eventLogManager = new EventLogManager();
         public int ExitCode { get; set; }
 
         public int Run(string[] args)
@@ -45,24 +45,24 @@ namespace ProbingPath
             }
 
             ProcessAppConfigPath();
-            XDocument xmlUnit;
+            XDocument appConfig;
             if (File.Exists(_options.AppConfigPath))
             {
                 // DTDs are parsed, but with no resolver, so external entities are not fetched.
                 var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, XmlResolver = null };
                 using (var reader = XmlReader.Create(_options.AppConfigPath, settings))
                 {
-                    xmlUnit = XDocument.Load(reader);
+                    appConfig = XDocument.Load(reader);
                 }
             }
             else
             {
-                xmlUnit = new XDocument();
+                appConfig = new XDocument();
                 // A new file has nothing to back up, so the backup is turned off whatever was
                 // asked.
                 _options.Backup = false;
             }
-            var editor = new ProbingPathEditor(xmlUnit);
+            var editor = new ProbingPathEditor(appConfig);
             editor.AddProbingPath(_options.ProbingPath);
             // The copy is taken after editing in memory but before saving, so it holds the file as
             // it was on disk.
@@ -70,7 +70,7 @@ namespace ProbingPath
             {
                 CreateBackupFile(_options.AppConfigPath);
             }
-            xmlUnit.Save(_options.AppConfigPath);
+            appConfig.Save(_options.AppConfigPath);
         }
 
         private void ProcessAppConfigPath()
@@ -122,7 +122,7 @@ namespace ProbingPath
             if (xcp != null)
             {
                 ReportException(xcp.InnerException);
-                mgr.WriteError(xcp.Message);
+                _eventLogManager.WriteError(xcp.Message);
             }
         }
         /// <summary>

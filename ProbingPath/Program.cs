@@ -7,9 +7,7 @@ namespace ProbingPath
         /// </summary>
         static int Main(string[] args)
         {
-            var main = new ProbingPathApplication();
-            int exit = main.Run(args);
-            return exit;
+            return new ProbingPathApplication().Run(args);
         }
     }
 }
