@@ -106,7 +106,7 @@ namespace MELSALIO.Geospatial.InternetStatus {
 				// The callback holds the timer, so it is not collected before it fires.
 				Timer timer = null;
 				var timerCallback = new TimerCallback(o => { timer.Dispose(); PollForConnection(attempts - 1, true); });
-				timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+				timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), Timeout.InfiniteTimeSpan);
 			}
 		}
 
@@ -119,18 +119,18 @@ namespace MELSALIO.Geospatial.InternetStatus {
 					// The callback holds the timer, so it is not collected before it fires.
 					Timer timer = null;
 					var timerCallback = new TimerCallback(o => { timer.Dispose(); PollForInternetConnection(attempts - 1); });
-					timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), TimeSpan.FromMilliseconds(-1));
+					timer = new Timer(timerCallback, null, TimeSpan.FromSeconds(PollingDelayInSeconds), Timeout.InfiniteTimeSpan);
 				}
 			}
 		}
 
 		private void CheckForInternetConnection() {
-			var snapshot = GetConnectedNetworks();
-			if (snapshot == null) {
+			var networks = GetConnectedNetworks();
+			if (networks == null) {
 				return;
 			}
 
-			var connectedToInternet = snapshot.Any(network => network.IsConnectedToInternet);
+			var connectedToInternet = networks.Any(network => network.IsConnectedToInternet);
 			if (connectedToInternet) {
 				// This only adds Internet and never clears it. Full recomputation happens in
 				// CheckForConnection. The lock keeps a status set meanwhile from being overwritten.
@@ -164,8 +164,7 @@ namespace MELSALIO.Geospatial.InternetStatus {
 
 		private NetworkCollection GetConnectedNetworks() {
 			try {
-				var connectedNetworks = NetworkListManager.GetNetworks(NetworkConnectivityLevels.Connected);
-				return connectedNetworks;
+				return NetworkListManager.GetNetworks(NetworkConnectivityLevels.Connected);
 			}
 			catch (Exception exception) {
 				_log?.Error("Could not get the connected networks", exception);
