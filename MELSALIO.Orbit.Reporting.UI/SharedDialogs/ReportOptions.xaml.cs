@@ -274,10 +274,9 @@ namespace MELSALIO.Orbit.Reporting.UI.SharedDialogs
             foreach (TaskTypeResource taskTypeResource in taskTypeResources)
             {
                 {
-                    var resource = taskTypeResource;
                     // the async loop prevents freezing the UI, otherwise it freezes when converting the lookups to a searchable name
                     await
-                        this.Dispatcher.BeginInvoke(new Action(() => this.TaskTypes.Add(resource)));
+                        this.Dispatcher.BeginInvoke(new Action(() => this.TaskTypes.Add(taskTypeResource)));
                 }
             }
         }
@@ -287,8 +286,7 @@ namespace MELSALIO.Orbit.Reporting.UI.SharedDialogs
             try
             {
 
-                var getTaskResponse = await _client.TaskTypes.GetAll().GetContentAsync();
-                return getTaskResponse;
+                return await _client.TaskTypes.GetAll().GetContentAsync();
             }
             catch (DetailedHttpRequestException httpRequestException)
             {
