@@ -287,7 +287,7 @@ namespace MELSALIO.Orbit.UserAgent
                     }
                 }
                 PingRegisteredCallbacks();
-            }, null, 1000, -1);
+            }, null, 1000, System.Threading.Timeout.Infinite);
         }
     }
 }
