@@ -70,17 +70,17 @@ namespace MELSALIO.Orbit.UserAgent
 
         private void _authManager_TokenRefreshed(object sender, UserEventArgs e)
         {
-            _backingAuthenticator_LoginStatusChanged(LoginStates.TokenRefreshed);
+            NotifyLoginStatusChanged(LoginStates.TokenRefreshed);
         }
 
         private void _authManager_LoggedOut(object sender, EventArgs e)
         {
-            _backingAuthenticator_LoginStatusChanged(LoginStates.LoggedOut);
+            NotifyLoginStatusChanged(LoginStates.LoggedOut);
         }
 
         private void _authManager_LoggedIn(object sender, UserEventArgs e)
         {
-            _backingAuthenticator_LoginStatusChanged(LoginStates.LoggedIn);
+            NotifyLoginStatusChanged(LoginStates.LoggedIn);
             _programmaticClose = true;
             _dispatcher.Invoke(() =>
             {
@@ -89,7 +89,7 @@ namespace MELSALIO.Orbit.UserAgent
             _loginForm = null;
         }
 
-        private void _backingAuthenticator_LoginStatusChanged(LoginStates currentLoginState)
+        private void NotifyLoginStatusChanged(LoginStates currentLoginState)
         {
             var collection = new List<ISSOAuthenticatorCallback>();
             // Callers register on the service's threads: the list is read and changed under its lock.
