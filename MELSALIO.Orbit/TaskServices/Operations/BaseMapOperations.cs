@@ -18,9 +18,9 @@ namespace MELSALIO.Orbit.TaskServices.Operations
         /// <summary>
         /// The name is put into the path unescaped; reserved URL characters alter the request.
         /// </summary>
-        public ServiceRequest<BaseMapResource> Get(string ancestralName)
+        public ServiceRequest<BaseMapResource> Get(string name)
         {
-            var url = string.Format(CultureInfo.InvariantCulture, "api/BaseMaps/{0}", ancestralName);
+            var url = string.Format(CultureInfo.InvariantCulture, "api/BaseMaps/{0}", name);
             return GetResource<BaseMapResource>(url);
         }
 

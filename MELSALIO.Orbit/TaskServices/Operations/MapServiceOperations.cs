@@ -18,9 +18,9 @@ namespace MELSALIO.Orbit.TaskServices.Operations
         /// <summary>
         /// The name goes into the path without escaping, so reserved characters change the URL.
         /// </summary>
-        public ServiceRequest<MapServiceResource> Get(string ancestralName)
+        public ServiceRequest<MapServiceResource> Get(string name)
         {
-            var url = string.Format(CultureInfo.InvariantCulture, "api/MapServices/{0}", ancestralName);
+            var url = string.Format(CultureInfo.InvariantCulture, "api/MapServices/{0}", name);
             return GetResource<MapServiceResource>(url);
         }
 

@@ -21,11 +21,11 @@ namespace MELSALIO.Orbit.TaskServices.Operations
             return GetAllResources<TaskTypeResource>("api/TaskTypes"); 
         }
 
-        public ServiceRequest<TaskTypeResource> Get(string ancestralName)
+        public ServiceRequest<TaskTypeResource> Get(string name)
         {
             // The name goes into the route as given, without escaping, so a name containing "/" or
             // "?" changes the path.
-            var route = string.Format("api/TaskTypes/{0}", ancestralName);
+            var route = string.Format("api/TaskTypes/{0}", name);
             return GetResource<TaskTypeResource>(route); 
         }
 

@@ -16,10 +16,10 @@ namespace MELSALIO.Orbit.TaskServices.Operations
             return GetAllResources<ValidValueResource>("api/ValidValues");
         }
 
-        public ServiceRequest<ValidValueResource> Get(string ancestralName)
+        public ServiceRequest<ValidValueResource> Get(string name)
         {
             // The name is placed into the route unescaped, the same as for task types.
-            var route = string.Format("api/ValidValues/{0}", ancestralName);
+            var route = string.Format("api/ValidValues/{0}", name);
             return GetResource<ValidValueResource>(route);
         }
 
