@@ -29,12 +29,12 @@ namespace MELSALIO.Orbit.TaskServices.Operations
             return CreateResource<FileResource>(content, "api/Files");
         }        
 
-        public ServiceRequest<FileResource> UpdatePhoto(FileResource fileResource)
+        public ServiceRequest<FileResource> UpdateFile(FileResource fileResource)
         {
             return UpdateResource(fileResource);
         }
 
-        public ServiceRequest<NoContent> DeletePhoto(FileResource fileResource)
+        public ServiceRequest<NoContent> DeleteFile(FileResource fileResource)
         {
             return DeleteResource(fileResource);
         }

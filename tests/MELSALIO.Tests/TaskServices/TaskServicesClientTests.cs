@@ -247,7 +247,7 @@ namespace MELSALIO.Tests.TaskServices
             photo.Caption = "Pole base";
             Assert.Equal("Pole base", (await client.Photos.UpdatePhoto(photo).GetContentAsync()).Caption);
             await client.Photos.DeletePhoto(photo).GetServiceResponseAsync();
-            await client.Files.DeletePhoto(file).GetServiceResponseAsync();
+            await client.Files.DeleteFile(file).GetServiceResponseAsync();
             Assert.Empty((await client.Tasks.Get(task.ID).GetContentAsync()).Photos);
         }
 
