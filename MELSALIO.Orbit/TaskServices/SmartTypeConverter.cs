@@ -23,10 +23,10 @@ namespace MELSALIO.Orbit.TaskServices
             }
             else
             {
-                var converter0 = TypeDescriptor.GetConverter(targetType);
-                if (converter0.CanConvertFrom(value.GetType()))
+                var converter = TypeDescriptor.GetConverter(targetType);
+                if (converter.CanConvertFrom(value.GetType()))
                 {
-                    result = converter0.ConvertFrom(value);
+                    result = converter.ConvertFrom(value);
                 }
                 else
                 {

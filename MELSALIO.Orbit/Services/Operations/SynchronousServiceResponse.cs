@@ -34,7 +34,7 @@ namespace MELSALIO.Orbit.Services.Operations
 
             // The message body is always a serialized NoContent; the real payload is only kept in
             // _content.
-            var swaggerHttpResponseMessage = new HttpResponseMessage(response.StatusCode)
+            var httpResponseMessage = new HttpResponseMessage(response.StatusCode)
             {
                 Content = new StringContent(JsonConvert.SerializeObject(new NoContent()), Encoding.UTF8, "application/json")
             };
@@ -43,10 +43,10 @@ namespace MELSALIO.Orbit.Services.Operations
             // passed on as one string.
             foreach (var header in response.Headers.Cast<string>().ToDictionary(s => s, s => new List<string>() { response.Headers[s] }))
             {
-                swaggerHttpResponseMessage.Headers.TryAddWithoutValidation(header.Key, header.Value);
+                httpResponseMessage.Headers.TryAddWithoutValidation(header.Key, header.Value);
             }
 
-            Response = swaggerHttpResponseMessage;
+            Response = httpResponseMessage;
 
             // Of the non-2xx codes, only 401 and 403 throw; any other failure status still goes on
             // to parse the body into T.
@@ -55,7 +55,7 @@ namespace MELSALIO.Orbit.Services.Operations
                 if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                 {
                     response.Dispose();
-                    throw new DetailedHttpRequestException(swaggerHttpResponseMessage);
+                    throw new DetailedHttpRequestException(httpResponseMessage);
                 }
             }
 

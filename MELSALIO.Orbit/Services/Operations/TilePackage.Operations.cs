@@ -28,14 +28,14 @@ namespace MELSALIO.Orbit.Services.Operations
             return GetResource<OrbitTilePackageResource>(url);
         }
 
-        public ServiceRequest<OrbitTilePackageResource> Update(OrbitTilePackageResource tilePakcage)
+        public ServiceRequest<OrbitTilePackageResource> Update(OrbitTilePackageResource tilePackage)
         {
-            return UpdateResource(tilePakcage);
+            return UpdateResource(tilePackage);
         }
 
-        public ServiceRequest<NoContent> Delete(OrbitTilePackageResource tilePakcage)
+        public ServiceRequest<NoContent> Delete(OrbitTilePackageResource tilePackage)
         {
-            return DeleteResource(tilePakcage);
+            return DeleteResource(tilePackage);
         }
     }
 }
