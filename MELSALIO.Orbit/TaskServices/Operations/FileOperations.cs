@@ -47,16 +47,11 @@ namespace MELSALIO.Orbit.TaskServices.Operations
         {
             var httpRequest = new HttpRequestMessage(HttpMethod.Get, file.Url);
 
-            // Copies captured by the queued closure so the work uses the values passed at call
-            // time.
-            var streamCopy = streamFactory;
-            var fileCopy = file;
-
             return LargeContentRequestQueue.EnqueueObservableOperation(priority, () => Task.Run(async () =>
             {
                 // The stream is disposed when this block exits, so the returned response carries a
                 // disposed stream and callers must not read from it.
-                using (var stream = streamCopy())
+                using (var stream = streamFactory())
                 {
                     // A factory that yields null skips the request entirely and the observable
                     // produces null.
@@ -76,7 +71,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                             throw;
                         }
 
-                        return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = fileCopy };
+                        return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = file };
                     }
                     return null;
                 }

@@ -34,8 +34,6 @@ namespace MELSALIO.Orbit.TaskServices.Operations
             // The request is built now but sent only when the queue runs the operation, so it must
             // not be sent elsewhere in the meantime.
             var httpRequest = new HttpRequestMessage(HttpMethod.Get, file.Url);
-            var streamCopy = streamFactory;
-            var fileCopy = file;
 
             // Downloads run through the large content queue, which orders them by priority, so
             // they do not all compete at the same moment.
@@ -45,7 +43,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                 {
                     // The stream is made only once the operation starts running, and it is
                     // disposed when the copy ends, so the returned Stream is already disposed.
-                    using (var stream = streamCopy())
+                    using (var stream = streamFactory())
                     {
                         if (stream != null)
                         {
@@ -63,7 +61,7 @@ namespace MELSALIO.Orbit.TaskServices.Operations
                                 response.Dispose();
                                 throw;
                             }
-                            return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = fileCopy };
+                            return new AttachmentDownloadServiceResponse() { Response = response, Stream = stream, File = file };
                         }
                         else
                         {
