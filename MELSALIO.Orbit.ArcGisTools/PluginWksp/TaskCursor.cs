@@ -67,7 +67,7 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
 			// return without moving and IsFinished reports true.
 			_isFinished = !_tasks.MoveNext();
 			if (_isFinished)
-				throw new COMException("End of cursor", -2147467259);
+				throw new COMException("End of cursor", HRESULT.E_FAIL);
 		}
 
 		public void QueryShape(IGeometry geometry)

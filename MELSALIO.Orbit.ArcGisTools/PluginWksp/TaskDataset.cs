@@ -348,7 +348,7 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
         {
           // A COMException with E_FAIL is swallowed and leaves the cursor null; any other HRESULT
           // is rethrown to the outer handler.
-          if (ex.HResult != unchecked((int)0x80004005))
+          if (ex.HResult != HRESULT.E_FAIL)
           {
             throw;
           }

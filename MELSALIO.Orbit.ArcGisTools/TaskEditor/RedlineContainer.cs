@@ -80,7 +80,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
 					{
 						// The generic failure code is swallowed, as it is raised when the sublayer
 						// is not there; other COM errors propagate.
-						if (ex.ErrorCode != unchecked((int)0x80004005))
+						if (ex.ErrorCode != HRESULT.E_FAIL)
 						{
 							throw;
 						}
