@@ -160,13 +160,13 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
         {
             base.OnMouseDown( button, shift, x, y );
 
-            var mapControl = _hookHelper.ActiveView;
+            var activeView = _hookHelper.ActiveView;
             var mouseState = new EsriMouseState( button );
 
             var rect = new RubberRectangularPolygonClass();
             if ( mouseState.LeftClick )
             {
-                var geometry = rect.TrackNew( mapControl.ScreenDisplay, null );
+                var geometry = rect.TrackNew( activeView.ScreenDisplay, null );
                 // A click without a drag gives an empty envelope or one with zero width or height.
                 // That case is skipped and the tool stays active for another try.
                 if ( !geometry.IsEmpty && NonZero( geometry.Envelope ) )
@@ -298,13 +298,13 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
             COMAddIn orbitAddIn = null;
             try
             {
-                foreach ( COMAddIn z in GetExcelApplication().COMAddIns )
+                foreach ( COMAddIn comAddIn in GetExcelApplication().COMAddIns )
                 {
                     // Either add-in description is accepted; the first match wins.
-                    if ( z.Description == "MELSALIO.Orbit.ExcelTools.Office2010" ||
-                         z.Description == "ArcFM Mobile Excel Tools" )
+                    if ( comAddIn.Description == "MELSALIO.Orbit.ExcelTools.Office2010" ||
+                         comAddIn.Description == "ArcFM Mobile Excel Tools" )
                     {
-                        orbitAddIn = z;
+                        orbitAddIn = comAddIn;
                         break;
                     }
                 }

@@ -229,12 +229,12 @@ namespace MELSALIO.Orbit.ArcGisTools.Extensions
                 throw new ArgumentNullException("geometry");
             }
 
-            IJSONWriter cim = new JSONWriterClass();
+            IJSONWriter jsonWriter = new JSONWriterClass();
             // Output must be directed to a string before anything is written, or GetStringBuffer
             // has nothing to return.
-            cim.WriteToString();
-            new JSONConverterGeometryClass().WriteGeometry(cim, null, geometry, true);
-            var bytes = cim.GetStringBuffer();
+            jsonWriter.WriteToString();
+            new JSONConverterGeometryClass().WriteGeometry(jsonWriter, null, geometry, true);
+            var bytes = jsonWriter.GetStringBuffer();
             // The writer's buffer holds UTF-8 bytes.
             return Encoding.UTF8.GetString(bytes);
         }

@@ -72,10 +72,10 @@ namespace MELSALIO.Orbit.ArcGisTools.PluginWksp
             {
               var bounds = new EnvelopeClass();
               bounds.SpatialReference = _spatialReference;
-              var result2 = _taskServices.TaskTypes.GetBounds(_taskType).GetContentAsync().Result;
-              if (result2 != null)
+              var serviceBounds = _taskServices.TaskTypes.GetBounds(_taskType).GetContentAsync().Result;
+              if (serviceBounds != null)
               {
-                bounds.PutCoords(result2.XMin, result2.YMin, result2.XMax, result2.YMax);
+                bounds.PutCoords(serviceBounds.XMin, serviceBounds.YMin, serviceBounds.XMax, serviceBounds.YMax);
               }
               else
               {

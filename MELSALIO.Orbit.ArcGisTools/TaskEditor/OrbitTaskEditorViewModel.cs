@@ -285,12 +285,12 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             {
                 try
                 {
-                    var task = OrbitApi.Global.SynchronousTaskServices;
+                    var taskServices = OrbitApi.Global.SynchronousTaskServices;
                     // This blocks the calling thread until the redline request finishes, and the
                     // wait cursor shows meanwhile. A null result counts as no redlines.
-                    var reds = taskResource.GetRedlines(task).GetContentAsync().Result ?? Enumerable.Empty<RedlineResource>();
+                    var redlines = taskResource.GetRedlines(taskServices).GetContentAsync().Result ?? Enumerable.Empty<RedlineResource>();
                     // Only the first redline is shown.
-                    var redline = reds.FirstOrDefault();
+                    var redline = redlines.FirstOrDefault();
                     if (redline != null)
                     {
                         _redlines.Add(redline);
