@@ -242,9 +242,8 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
                     // The feature class name is the dataset name plus the query name, for example
                     // "Hydrant.NextDue".
                     var className = $"{featureDatasetName}.{queryName}";
-                    var cntr = container;
 
-                    var featureClass = cntr.get_ClassByName(className);
+                    var featureClass = container.get_ClassByName(className);
 
                     var layer = new FeatureLayerClass
                         {

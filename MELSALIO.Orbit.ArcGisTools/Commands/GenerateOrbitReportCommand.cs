@@ -177,8 +177,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Commands
                     // is passed on unchanged.
                     if ( envelope.SpatialReference != null )
                     {
-                        var geoWkt = Wgs84.CreateWgs84SpatialReference();
-                        envelope.Project( geoWkt );
+                        envelope.Project( Wgs84.CreateWgs84SpatialReference() );
                     }
 
                     try

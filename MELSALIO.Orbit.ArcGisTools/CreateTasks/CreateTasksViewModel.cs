@@ -182,10 +182,8 @@ namespace MELSALIO.Orbit.ArcGisTools.CreateTasks
             var taskTypesTask = _client.Value.TaskTypes.GetAll();
             var inspectorsAwaitable = _client.Value.Inspectors.GetAll();
             var taskTypes = await taskTypesTask.GetContentAsync();
-            var inspectors = await inspectorsAwaitable.GetContentAsync();
-            Inspectors = inspectors;
-            var tasks = await BuildTasksAsync(taskTypes, featureLayers);
-            Tasks = tasks;
+            Inspectors = await inspectorsAwaitable.GetContentAsync();
+            Tasks = await BuildTasksAsync(taskTypes, featureLayers);
         }
 
 
@@ -291,9 +289,7 @@ namespace MELSALIO.Orbit.ArcGisTools.CreateTasks
             // An ArcGIS error body has no "name" node, so it is checked first.
             ThrowIfAgsErrorResponse(jo, mapUrl);
 
-            var name = jo["name"].Value<string>();
-
-            return name;
+            return jo["name"].Value<string>();
         }
 
         private void ThrowIfAgsErrorResponse(JObject jo, string mapUrl)

@@ -582,8 +582,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
             var converter = new JSONConverterGeometryClass();
             var geometryType = DetectGeometryType(geometryJson);
             // The two false arguments read the geometry without Z or M values.
-            var geometry = converter.ReadGeometry(reader, geometryType, false, false);
-            return geometry;
+            return converter.ReadGeometry(reader, geometryType, false, false);
         }
 
         private static esriGeometryType DetectGeometryType(JObject geometryJson)

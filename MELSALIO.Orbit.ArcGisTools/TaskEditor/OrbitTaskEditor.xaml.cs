@@ -27,10 +27,9 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor {
 
         public OrbitTaskEditor(OrbitTaskEditorHost parentWindow) {
             this.InitializeComponent();
-            var taskServics = OrbitApi.Global.TaskServices;
             // The same instance serves as both DataContext and ViewModel, so XAML bindings and the
             // ReactiveUI bindings below read one view model.
-            DataContext = this.ViewModel = new OrbitTaskEditorViewModel(parentWindow, taskServics);
+            DataContext = this.ViewModel = new OrbitTaskEditorViewModel(parentWindow, OrbitApi.Global.TaskServices);
             // Bindings and subscriptions are created on activation and disposed on deactivation,
             // so a hidden panel holds no subscriptions.
             this.WhenActivated(

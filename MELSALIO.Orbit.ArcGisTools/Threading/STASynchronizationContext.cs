@@ -51,9 +51,7 @@ namespace MELSALIO.Orbit.ArcGisTools.Threading
         /// </summary>
         public STASynchronizationContext()
         {
-            var t = Type.GetTypeFromProgID( "SEOrbit.ComApartmentGateway" );
-            var o = Activator.CreateInstance( t );
-            _gateway = (IComApartmentGateway) o;
+            _gateway = (IComApartmentGateway) Activator.CreateInstance( Type.GetTypeFromProgID( "SEOrbit.ComApartmentGateway" ) );
         }
 
         /// <summary>
