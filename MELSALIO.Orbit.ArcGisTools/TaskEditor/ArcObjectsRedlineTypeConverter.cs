@@ -177,7 +177,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
         private static void ToArcObjectsSimpleLineElements(ElementCollection elements, SimpleLineSymbol symbol, IGeometry geometry)
         {
             ILineElement element = new LineElement();
-            element.Symbol = (ILineSymbol)ToArcObjectsSimpleLineSymbol(symbol);
+            element.Symbol = ToArcObjectsSimpleLineSymbol(symbol);
 
             switch (geometry.GeometryType)
             {
@@ -200,7 +200,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
         private static void ToArcObjectsPictureMarkerElements(ElementCollection elements, PictureMarkerSymbol symbol, IGeometry geometry)
         {
             IMarkerElement element = new MarkerElement();
-            element.Symbol = (IMarkerSymbol)ToArcObjectsPictureMarkerSymbol(symbol);
+            element.Symbol = ToArcObjectsPictureMarkerSymbol(symbol);
             element.SetGeometry(geometry);
             elements.Add(element);
         }
@@ -238,7 +238,7 @@ namespace MELSALIO.Orbit.ArcGisTools.TaskEditor
         private static void ToArcObjectsPolygonElements(ElementCollection elements, SimpleFillSymbol symbol, IGeometry geometry)
         {
             ESRI.ArcGIS.Carto.IFillShapeElement element = new PolygonElement();
-            element.Symbol = (IFillSymbol)ToArcObjectsSimpleFillSymbol(symbol);
+            element.Symbol = ToArcObjectsSimpleFillSymbol(symbol);
 
             var geometryType = geometry.GeometryType;
             switch (geometryType)
